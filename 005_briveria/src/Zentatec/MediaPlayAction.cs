@@ -1,0 +1,7 @@
+namespace briveria {
+    public enum MediaPlayAction {
+        Play,
+        Pause,
+        Scroll
+    };
+}

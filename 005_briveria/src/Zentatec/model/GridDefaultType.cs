@@ -1,0 +1,7 @@
+namespace briveria.model
+{
+    public enum GridDefaultType
+    {
+        GridH, GridV, Fan, Circle
+    }
+}

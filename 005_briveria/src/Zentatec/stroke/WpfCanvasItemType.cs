@@ -1,0 +1,11 @@
+namespace briveria.stroke
+{
+    public enum WpfCanvasItemType
+    {
+        Stroke,
+        Space,
+        Original,
+        Word,
+        Image
+    }
+}

@@ -1,0 +1,7 @@
+namespace briveria.stroke
+{
+    public enum WpfRemoteType
+    {
+        Left, Right, Reset
+    }
+}

@@ -1,0 +1,8 @@
+namespace CalveTia
+{
+	public enum SyncType
+	{
+		All,
+		Selected
+	}
+}
