@@ -785,7 +785,7 @@ namespace RaltaFen
         /// <returns></returns>
         public static string UrlToFileName(string url)
         {
-            var urlPath = url.Replace("/", "\\");
+            var urlPath = url.Replace('/', Path.DirectorySeparatorChar);
             var basePath = Utils.GetAppDataPath();
             var fileName = basePath + urlPath;
             var fullBase = Path.GetFullPath(basePath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
@@ -1283,10 +1283,27 @@ namespace RaltaFen
         /// <param name="appCode"></param>
         /// <param name="fileName"></param>
         /// <param name="stretch"></param>
-        public static void SetListViewItemImage(ImageList imgList, ListViewItem lvItem, string appCode, string fileName, bool stretch = true, bool isLocal = false)
+        /// <param name="needCutImage">先把图片裁成 ImageList 的宽高比（保留顶部），再缩放，不变形</param>
+        /// <param name="needCutCenterX">裁剪时水平居中（否则从左边起）</param>
+        public static void SetListViewItemImage(ImageList imgList, ListViewItem lvItem, string appCode, string fileName, bool stretch = true, bool isLocal = false, bool needCutImage = false, bool needCutCenterX = false)
         {
             var imgKey = Path.GetFileName(fileName);
-            Bitmap img = GetImage(appCode, fileName, imgList.ImageSize.Width, imgList.ImageSize.Height, stretch, isLocal);
+            Bitmap img = null;
+            if (needCutImage)
+            {
+                Bitmap full = GetImage(appCode, fileName, 0, 0, stretch, isLocal);
+                if (full != null)
+                {
+                    Bitmap cut = CutImage(full, imgList.ImageSize.Width, imgList.ImageSize.Height, needCutCenterX);
+                    full.Dispose();
+                    img = GetImage(cut, imgList.ImageSize.Width, imgList.ImageSize.Height, true);
+                    cut.Dispose();
+                }
+            }
+            else
+            {
+                img = GetImage(appCode, fileName, imgList.ImageSize.Width, imgList.ImageSize.Height, stretch, isLocal);
+            }
             if (img != null)
             {
                 if (imgList.Images.ContainsKey(imgKey))
@@ -1298,6 +1315,38 @@ namespace RaltaFen
                 imgList.Images.Add(imgKey, img);
                 lvItem.ImageKey = imgKey;
             }
+        }
+
+        /// <summary>
+        /// 把图片裁成 width:height 的宽高比（保留顶部）
+        /// </summary>
+        /// <param name="img">原图</param>
+        /// <param name="width">目标宽</param>
+        /// <param name="height">目标高</param>
+        /// <param name="centerX">水平居中裁剪（否则从左边起）</param>
+        /// <returns>裁好的新图</returns>
+        private static Bitmap CutImage(System.Drawing.Image img, int width, int height, bool centerX)
+        {
+            var w = img.Width;
+            var h = img.Height;
+            if (width > 0 && height > 0)
+            {
+                if ((long)img.Width * height > (long)img.Height * width)
+                {
+                    w = Math.Max(1, (int)((long)img.Height * width / height));
+                }
+                else
+                {
+                    h = Math.Max(1, (int)((long)img.Width * height / width));
+                }
+            }
+            var x = centerX ? (img.Width - w) / 2 : 0;
+            var bitmap = new Bitmap(w, h);
+            using (var graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.DrawImage(img, new Rectangle(0, 0, w, h), new Rectangle(x, 0, w, h), GraphicsUnit.Pixel);
+            }
+            return bitmap;
         }
 
         /// <summary>

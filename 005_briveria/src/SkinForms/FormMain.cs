@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using CSkin;
 using ESBasic;
 using briveria.Properties;
 using briveria.train;
@@ -67,7 +66,7 @@ namespace briveria
                     AppUtils.Show(this, formFlash, false);
                 }
 
-                OmcsPrefer omcsPrefer = RaltaFen.Utils.ToEnum<OmcsPrefer>(SysConfig.GetString("OmcsPreferVideoSizeMode", OmcsPrefer.Default.ToString()));
+                OmcsPrefer omcsPrefer = RaltaFen.Utils.ToEnum<OmcsPrefer>(SysConfig.GetString("OmcsPreferVideoSizeMode", OmcsPrefer.Fix.ToString()));
                 omcsHelper = new OmcsHelper(log, this, omcsPrefer, new OmcsClient.OnConnectionEventDelegate(this.omcsClient_OnConnectionEvent),
                     new OmcsClient.OnDeviceEventDelegate(this.omcsClient_OnDeviceEvent),
                     new OmcsClient.OnConnectorDisconnectedEventDelegate(this.omcsClient_OnConnectorDisconnectedEvent), null, null, null);
@@ -887,7 +886,7 @@ namespace briveria
                     return;
                 }
 
-                if (zmqAction == ZmqAction.ReceivedMsg && zmqMsg != null && zmqMsg.Args.Length > 0)
+                if (zmqAction == ZmqAction.Received && zmqMsg != null && zmqMsg.Args.Length > 0)
                 {
                     if (AppEnv.IsStudent())
                     {

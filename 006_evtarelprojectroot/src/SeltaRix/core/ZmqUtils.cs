@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace SelveRia
 {
-    public enum ZmqAction { Connected, Disconnected, Received, SendSuccess, SendFailure, UserOnline, UserOffline }
+    public enum ZmqAction { Connected, Disconnected, Received, SendSuccess, SendFailure, UserOnline, UserOffline, Connecting, BeKick }
 
     public class ZmqUtils
     {

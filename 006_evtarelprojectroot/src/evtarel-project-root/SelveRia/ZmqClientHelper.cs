@@ -274,7 +274,7 @@ namespace SelveRia
         {
             if (_onEvent != null)
             {
-                ZmqAction zmqAction = success ? ZmqAction.Sended : ZmqAction.SendFailure;
+                ZmqAction zmqAction = success ? ZmqAction.SendSuccess : ZmqAction.SendFailure;
                 _onEvent(zmqAction, _user, data, null);
             }
         }

@@ -1,0 +1,25 @@
+// 代替 CSkin (CCWin) 皮肤控件库：皮肤单选框。普通 RadioButton，皮肤属性只保存设计器设置的值
+using System.Drawing;
+using System.Windows.Forms;
+using CCWin.SkinClass;
+
+namespace CCWin.SkinControl
+{
+    /// <summary>
+    /// 皮肤单选框
+    /// </summary>
+    public class SkinRadioButton : RadioButton
+    {
+        public ControlState ControlState { get; set; }
+        public Color BaseColor { get; set; }
+        public bool LightEffect { get; set; }
+        public bool IsEnabledDraw { get; set; }
+
+        public Image NormlBack { get; set; }
+        public Image MouseBack { get; set; }
+        public Image DownBack { get; set; }
+        public Image SelectedNormlBack { get; set; }
+        public Image SelectedMouseBack { get; set; }
+        public Image SelectedDownBack { get; set; }
+    }
+}
