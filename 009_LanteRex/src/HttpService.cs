@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.ServiceProcess;
 using RaltaFen;
 
@@ -8,6 +9,7 @@ namespace LanteRex
         Logger log;
         string processName = "";
         string exeFileName = "";
+        Process process;
         public HttpServer(Logger log, string processName, string exeFileName)
         {
             this.log = log;
@@ -21,12 +23,17 @@ namespace LanteRex
 
         public void Start()
         {
-            Utils.ProcessStart(processName, exeFileName);
+            process = Utils.ProcessStart(processName, exeFileName);
         }
 
         public void Stop()
         {
             Utils.ProcessKill(processName);
+            // Mono 下子进程的进程名是 mono，按名字找不到：再结束自己启动的那个进程
+            if (process != null && !process.HasExited)
+            {
+                process.Kill();
+            }
         }
     }
 }

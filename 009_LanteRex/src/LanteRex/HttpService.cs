@@ -37,7 +37,8 @@ namespace LanteRex
             {
                 log = Logger.GetInstance(Logger.Level.ALL, "hw");
 
-                string currentDir = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+                // Mono 下进程主模块是 mono 本身，取本程序集所在目录
+                string currentDir = Path.GetDirectoryName(typeof(HttpService).Assembly.Location);
                 string exeFile = currentDir + Path.DirectorySeparatorChar + processName + ".exe";
                 httpServer = new HttpServer(log, processName, exeFile);
                 httpServer.Start();

@@ -1,5 +1,6 @@
 using RaltaFen;
 using System;
+using System.Configuration;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -122,6 +123,16 @@ namespace PrileTro
         }
 
         /// <summary>
+        /// 读取程序 .config 的 appSettings 设置（如远程服务器地址），没有该键时返回代码中的默认值
+        /// </summary>
+        /// <param name="key">appSettings 的键</param>
+        /// <param name="defaultValue">代码中的默认值</param>
+        public static string GetSetting(string key, string defaultValue)
+        {
+            return ConfigurationManager.AppSettings[key] ?? defaultValue;
+        }
+
+        /// <summary>
         /// 从注册表中获取应用的环境变量
         /// </summary>
         public static bool IsRegistry()
@@ -145,7 +156,7 @@ namespace PrileTro
                     } else
                     {
                         SERVER_IP = Utils.GetLocalIPv4Address().ToString();
-                        serverHost = "https://sf.selsavio.com";
+                        serverHost = GetSetting("ServerHostSelsavio", "https://sf.selsavio.com");
                     }
                     SERVER_HOST = serverHost;
                     result = true;

@@ -263,7 +263,7 @@ namespace PrileTro
         private static DownloadParams makeDownloadParams(String fileUrl)
         {
             DownloadParams downloadParams = new DownloadParams();
-            downloadParams.EncryptType = HttpEncryptType.NORMAL;
+            downloadParams.EncryptType = HttpEncryptType.NeedEncrypt; // 云端下载原文件，本地加密缓存
             downloadParams.NeedCacheFile = NEED_CACHE_FILE;
             downloadParams.DownloadUrl = DOWNLOAD_URL;
             downloadParams.FileUrlField = FILE_URL_FIELD;
@@ -272,12 +272,12 @@ namespace PrileTro
             {
                 if (fileUrl.StartsWith("/hw/file"))
                 {
-                    downloadParams.EncryptType = HttpEncryptType.IV_KEY;
+                    downloadParams.EncryptType = HttpEncryptType.HasEncrypt; // 主机返回已加密的文件
                     downloadParams.NeedCacheFile = true;
                 }
                 else
                 {
-                    downloadParams.EncryptType = HttpEncryptType.NONE;
+                    downloadParams.EncryptType = HttpEncryptType.NotNeedEncrypt; // 不加密
                     downloadParams.NeedCacheFile = false;
                 }
                 downloadParams.DownloadUrl = DOWNLOAD_URL_S;

@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using RaltaFen.Data;
-using RaltaFen.IO;
-using RaltaFen.Text;
-using RaltaFen.Win32;
 
 namespace PrileTro
 {
