@@ -1,10 +1,18 @@
 // 测试辅助：在空闲的回环端口上（进程内）启动替身服务器 briveria_http_server，数据放在临时目录。
 // 用法：class XxxTests : IClassFixture<ServerFixture>，构造函数里拿到 fixture，
-//       把 AppEnv.SERVER_HOST 指向 fixture.Host（云端接口），学生端文件接口用 fixture.LanHost。
+//       把 AppEnv.SERVER_HOST 指向 fixture.Host（云端接口），学生端文件接口用 fixture.LanHost；
+//       程序从 .config 读的远程地址（AppEnv.GetSetting）用 fixture.UseAsRemoteHosts() 指向替身服务器。
 using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Configuration.Internal;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using BriveriaHttpServer;
 
@@ -71,6 +79,12 @@ namespace Program.Tests
             get { return "http://127.0.0.1:" + LanPort; }
         }
 
+        /// <summary>
+        /// 程序用 AppEnv.GetSetting 从 .config 读的远程服务器地址键（各程序的 App.config 指向本机）；
+        /// tests/App.config 把它们都指向一个不通的本机端口，测试里没设置时也不会落到代码里的远程默认地址
+        /// </summary>
+        public static readonly string[] ServerHostKeys = { "ServerHostSelsavio", "ServerHostCloud", "ServerHostCTC", "ServerHostTest", "ServerHostApp" };
+
         public ServerFixture() : this(null)
         {
         }
@@ -114,6 +128,125 @@ namespace Program.Tests
         public string StoredFile(string fileUrl)
         {
             return Path.Combine(DataDir, "files", fileUrl.TrimStart('/').Replace('/', Path.DirectorySeparatorChar));
+        }
+
+        /// <summary>
+        /// 把所有远程服务器地址键（ServerHostKeys）指向本替身服务器的云端端口
+        /// </summary>
+        public void UseAsRemoteHosts()
+        {
+            foreach (string key in ServerHostKeys)
+            {
+                SetAppSetting(key, Host);
+            }
+        }
+
+        /// <summary>
+        /// 在内存里设置 ConfigurationManager.AppSettings 的键（整个测试进程有效，与测试顺序无关）
+        /// </summary>
+        public static void SetAppSetting(string key, string value)
+        {
+            lock (AppSettingsOverride.Overrides)
+            {
+                AppSettingsOverride.Install();
+                AppSettingsOverride.Overrides[key] = value;
+            }
+        }
+
+        /// <summary>
+        /// 用到替身服务器的测试一开始就装上（没设置的键也读得到 tests/App.config 的本机地址）
+        /// </summary>
+        static ServerFixture()
+        {
+            lock (AppSettingsOverride.Overrides)
+            {
+                AppSettingsOverride.Install();
+            }
+        }
+
+        /// <summary>
+        /// 包在 ConfigurationManager 原配置系统外面：appSettings 节 = 原来的设置 + 测试程序集 .config 的设置 + Overrides，其余节照旧。
+        /// Mono 的 ClientConfigurationSystem 每次读 AppSettings 都新建集合，改返回的集合不起作用；
+        /// System.Web 的 HttpRuntime 静态构造（第一次真正编码 URL 等时，只一次）换上 HttpConfigurationSystem，
+        /// 换掉之前装的东西，而且它不读测试程序集的 .config。所以先让 HttpRuntime 的静态构造跑完，再包在外面，
+        /// 测试程序集 .config 的 appSettings 直接从文件读
+        /// </summary>
+        private class AppSettingsOverride : IInternalConfigSystem
+        {
+            public static readonly Dictionary<string, string> Overrides = new Dictionary<string, string>();
+
+            private static NameValueCollection fileSettings;
+
+            private readonly IInternalConfigSystem inner;
+
+            private AppSettingsOverride(IInternalConfigSystem inner)
+            {
+                this.inner = inner;
+            }
+
+            /// <summary>
+            /// 装上（已装上则不变）；调用方持有 Overrides 锁
+            /// </summary>
+            public static void Install()
+            {
+                RuntimeHelpers.RunClassConstructor(typeof(System.Web.HttpRuntime).TypeHandle);
+                GC.KeepAlive(ConfigurationManager.AppSettings); // 让配置系统先初始化好
+                FieldInfo fi = typeof(ConfigurationManager).GetFields(BindingFlags.Static | BindingFlags.NonPublic).First(f => f.FieldType == typeof(IInternalConfigSystem));
+                IInternalConfigSystem system = (IInternalConfigSystem)fi.GetValue(null);
+                if (!(system is AppSettingsOverride))
+                {
+                    if (fileSettings == null)
+                    {
+                        ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+                        fileSettings = ToCollection(ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).AppSettings);
+                    }
+                    fi.SetValue(null, new AppSettingsOverride(system));
+                }
+            }
+
+            public object GetSection(string configKey)
+            {
+                object section = inner.GetSection(configKey);
+                if (configKey != "appSettings")
+                {
+                    return section;
+                }
+                NameValueCollection settings = section is AppSettingsSection
+                    ? ToCollection((AppSettingsSection)section)
+                    : new NameValueCollection((section as NameValueCollection) ?? new NameValueCollection());
+                foreach (string key in fileSettings.AllKeys)
+                {
+                    settings[key] = fileSettings[key];
+                }
+                lock (Overrides)
+                {
+                    foreach (KeyValuePair<string, string> kv in Overrides)
+                    {
+                        settings[kv.Key] = kv.Value;
+                    }
+                }
+                return settings;
+            }
+
+            private static NameValueCollection ToCollection(AppSettingsSection section)
+            {
+                NameValueCollection settings = new NameValueCollection();
+                foreach (KeyValueConfigurationElement e in section.Settings)
+                {
+                    settings[e.Key] = e.Value;
+                }
+                return settings;
+            }
+
+            public void RefreshConfig(string sectionName)
+            {
+                inner.RefreshConfig(sectionName);
+            }
+
+            public bool SupportsUserConfig
+            {
+                get { return inner.SupportsUserConfig; }
+            }
         }
 
         public static int FreePort()

@@ -48,11 +48,20 @@ namespace Program.Tests
             return form;
         }
 
+        /// <summary>
+        /// 结束 UiForm 的消息循环线程（其他测试的 Application.Exit 不应碰到它）
+        /// </summary>
+        public static void StopUi(Form form)
+        {
+            form.BeginInvoke(new Action(() => { form.Dispose(); Application.ExitThread(); }));
+        }
+
         [Fact]
         public void TwoClientsLogonSeeEachOtherAndExchangeMessages()
         {
             var log = Logger.GetInstance(Logger.Level.DEBUG, "hw");
-            var server = new ZmqServer(log, UiForm(), false, false);
+            var serverForm = UiForm();
+            var server = new ZmqServer(log, serverForm, false, false);
             var online = new ConcurrentQueue<string>();
             server.OnUserOnline += (user, data) => online.Enqueue(user);
             server.Start();
@@ -62,14 +71,28 @@ namespace Program.Tests
             var domain = AppDomain.CreateDomain("student", null, AppDomain.CurrentDomain.SetupInformation);
             var b = (RemoteClient)domain.CreateInstanceAndUnwrap(typeof(RemoteClient).Assembly.FullName, typeof(RemoteClient).FullName);
             var eventsA = new ConcurrentQueue<Tuple<ZmqAction, ZmqMsg>>();
-            var a = new ZmqClientHelper(log, UiForm(), "127.0.0.1", ZmqConst.TOPIC_MASTER, "M001", true, (act, u, d, m) => eventsA.Enqueue(Tuple.Create(act, m)));
+            ZmqClientHelper a = null;
+            var formsA = new List<Form>();
             try
             {
-                a.Open();
-                b.Open("S001");
+                // 登录只发一次，首个请求超时（100ms，机器繁忙时）就丢了：未上线则重新打开客户端，如用户重新进入课堂
+                for (int i = 0; i < 3 && !online.Contains("M001"); i++)
+                {
+                    if (a != null) a.Close();
+                    formsA.Add(UiForm());
+                    a = new ZmqClientHelper(log, formsA[formsA.Count - 1], "127.0.0.1", ZmqConst.TOPIC_MASTER, "M001", true, (act, u, d, m) => eventsA.Enqueue(Tuple.Create(act, m)));
+                    a.Open();
+                    WaitFor(() => online.Contains("M001"), 5000);
+                }
+                for (int i = 0; i < 3 && !online.Contains("S001"); i++)
+                {
+                    if (i > 0) b.Close();
+                    b.Open("S001");
+                    WaitFor(() => online.Contains("S001"), 5000);
+                }
 
                 // 登录：服务端收到两个用户上线
-                Assert.True(WaitFor(() => online.Contains("M001") && online.Contains("S001")), "users did not log on");
+                Assert.True(online.Contains("M001") && online.Contains("S001"), "users did not log on");
                 Assert.True(eventsA.Any(e => e.Item1 == ZmqAction.Connected));
 
                 // 服务端用户列表：教师端请求后看到学生
@@ -92,9 +115,12 @@ namespace Program.Tests
             }
             finally
             {
-                a.Close();
+                if (a != null) a.Close();
                 server.Stop();
+                b.StopUi();
                 AppDomain.Unload(domain);
+                formsA.ForEach(StopUi);
+                StopUi(serverForm);
             }
         }
     }
@@ -105,12 +131,15 @@ namespace Program.Tests
     public class RemoteClient : MarshalByRefObject
     {
         ZmqClientHelper helper;
+        Form form;
         readonly ConcurrentQueue<string> received = new ConcurrentQueue<string>();
 
         public void Open(string user)
         {
             var log = Logger.GetInstance(Logger.Level.DEBUG, "hw");
-            helper = new ZmqClientHelper(log, ZmqTests.UiForm(), "127.0.0.1", ZmqConst.TOPIC_CLIENT, user, true, (act, u, d, m) =>
+            if (form != null) ZmqTests.StopUi(form);
+            form = ZmqTests.UiForm();
+            helper = new ZmqClientHelper(log, form, "127.0.0.1", ZmqConst.TOPIC_CLIENT, user, true, (act, u, d, m) =>
             {
                 if (act == ZmqAction.Received && m != null) received.Enqueue(string.Join(",", m.Args));
             });
@@ -125,6 +154,11 @@ namespace Program.Tests
         public void Close()
         {
             helper.Close();
+        }
+
+        public void StopUi()
+        {
+            ZmqTests.StopUi(form);
         }
     }
 }

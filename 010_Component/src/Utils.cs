@@ -1415,7 +1415,7 @@ namespace RaltaFen
             Region region = new Region(shape);
             control.Region = region;
             shape.Dispose();
-            region.Dispose();
+            //region 归控件所有：Mono 绘制时按它裁剪，这里不释放
         }
         #endregion
 

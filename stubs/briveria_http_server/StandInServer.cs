@@ -266,7 +266,17 @@ namespace BriveriaHttpServer
                     {
                         return trainClassPage(prms);
                     }
+                    if (method.StartsWith("findWithNameBy", StringComparison.Ordinal))
+                    {
+                        return trainClassFindWithName(method, prms); // 带名字的培训班列表（ServicesClasses.cs）
+                    }
                     break;
+                case "examPlan": case "examResult": case "examResultDatum": return exam(service, method, prms); // 评测考试（ServicesExam.cs）
+                case "calligraphyDesign": case "calligraphyMaterialCategory": case "calligraphyMaterial": return model(service, method, prms); // 集字/创作（ServicesModel.cs）
+                case "memberCard": return memberCard(method, prms); // 会员卡支付密码（ServicesUser.cs）
+                case "trainClassLesson": case "trainClassSignin": case "trainClassComment": case "trainClassWork": case "trainClassStudent": return trainClasses(service, method, prms); // 培训班（ServicesClasses.cs）
+                case "calligraphyModel": if (method == "findModelsByFontCategoryIdAndTypeIdAndKeyword") { return dictModels(prms); } break; // 书法字典（ServicesArticle.cs）
+                case "gradeLevel": case "gradeCalligraphy": case "gradeScoreCard": return grade(service, method, prms); // 作品与评级（ServicesGrade.cs）
                 case "article":
                     if (method == "getTrainLessonArticlePageByUserId")
                     {

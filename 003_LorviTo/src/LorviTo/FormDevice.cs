@@ -7,7 +7,7 @@ using GarleLin;
 
 namespace LorviTo
 {
-    public partial class FormDevice : FormBase
+    public partial class FormDevice : briveria.FormBase
     {
         public OmcsHelper omcsHelper;
         public OmcsParams clientParams;

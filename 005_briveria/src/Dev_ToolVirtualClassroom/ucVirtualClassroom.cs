@@ -6,8 +6,6 @@ using System.Runtime.InteropServices;
 using RaltaFen;
 using PrileTro;
 using SelveRia;
-using OMCS.Bus;
-using Oraycn.MFile;
 
 namespace briveria
 {

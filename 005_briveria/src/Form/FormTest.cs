@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 using RaltaFen;
-using RaltaFen.Omcs;
-using RaltaFen.Zmq;
 using RaltaFen.Net.Http;
 using PrileTro;
-using Oraycn;
 
 namespace briveria {
 	public partial class FormTest : FormBase {
@@ -43,7 +40,7 @@ namespace briveria {
 			} else {
 				string serverHost = Utils.RegistryGetString("Software\\WOW6432Node\\selsavio", "ServerHost", "");
 				if (string.IsNullOrWhiteSpace(serverHost)) {
-					serverHost = AppEnv.SERVER_HOST = "https://sf.selsavio.example";
+					serverHost = AppEnv.SERVER_HOST = AppEnv.GetSetting("ServerHostTest", "https://sf.selsavio.example");
 				}
 				AppEnv.SERVER_HOST = serverHost;
 

@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+#if WPF
 using System.Windows.Controls.Primitives;
+#endif
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using RaltaFen;
@@ -46,6 +48,7 @@ namespace briveria
                 zmqHelper = o.zmqHelper;
                 omcsHelper = o.omcsHelper;
             }
+#if WPF
             else if (owner is WpfTrainClassLearn)
             {
                 WpfTrainClassLearn o = (WpfTrainClassLearn)owner;
@@ -56,6 +59,7 @@ namespace briveria
                 zmqHelper = o.zmqHelper;
                 omcsHelper = o.omcsHelper;
             }
+#endif
 
             if (obj is FormBase)
             {
@@ -115,6 +119,7 @@ namespace briveria
                     o.omcsHelper = omcsHelper;
                 }
             }
+#if WPF
             else if (obj is WpfTrainClassLearn)
             {
                 WpfTrainClassLearn o = (WpfTrainClassLearn)obj;
@@ -144,6 +149,7 @@ namespace briveria
                     o.omcsHelper = omcsHelper;
                 }
             }
+#endif
         }
         //显示模式窗体
         public static DialogResult ShowDialog(FormBase owner, FormBase form)

@@ -17,18 +17,26 @@ namespace briveria
         private Queue loadContentQueue;                    //加载内容条目队列
         private string contentType;                        //内容类别
         private ImageList imgList;                         //图像列表
+#if WPF
         private WpfGridDetailView gridView;                //网格明细视图
+#endif
 
         private HttpUtils.SuccessDelegate success;         //成功回调
         private HttpUtils.FailureDelegate failure;         //失败回调
 
         //初始化
+#if WPF
         public ContentLoader(FormBase mainParent, string contentType, ImageList imgList = null, WpfGridDetailView gridView = null)
+#else
+        public ContentLoader(FormBase mainParent, string contentType, ImageList imgList = null, object gridView = null)
+#endif
         {
             this.mainParent = mainParent;
             this.contentType = contentType;
             this.imgList = imgList;
+#if WPF
             this.gridView = gridView;
+#endif
 
             loadContentQueue = new Queue();
 
@@ -120,6 +128,7 @@ namespace briveria
                                     Utils.SetListViewItemImage(this.imgList, lvwItem, "hw", fileName, true, false);
                                 }
                             }
+#if WPF
                             else if (this.gridView != null)
                             {
                                 if (needDownItem.Tag is System.Windows.Controls.Primitives.ToggleButton)
@@ -128,6 +137,7 @@ namespace briveria
                                     this.gridView.SetItemIcon(tbtn, "hw", fileName);
                                 }
                             }
+#endif
                             this.loadContentTimer.Start();
                         }
                         catch (Exception ex)

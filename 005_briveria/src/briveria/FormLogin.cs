@@ -24,7 +24,7 @@ namespace briveria
 				//加载登录用户
 				userInfo = CacheUtils.GetUserInfo();
 
-				String SERVER_HOST = SysConfig.GetString("ServerHostPref", "https://sf.cloud.example");
+				String SERVER_HOST = SysConfig.GetString("ServerHostPref", AppEnv.GetSetting("ServerHostCloud", "https://sf.cloud.example"));
 				if (SERVER_HOST == null || userInfo == null || string.IsNullOrWhiteSpace(SERVER_HOST))
 				{
 					MessageBox.Show("程序没有安装完整，请重新安装", "提醒");
@@ -35,7 +35,7 @@ namespace briveria
 
 				this.txUser.Text = userInfo.LoginName;
 
-				if (SERVER_HOST.Equals("https://sf.cloud.example"))
+				if (SERVER_HOST.Equals(AppEnv.GetSetting("ServerHostCloud", "https://sf.cloud.example")))
 				{
 					this.rbNetwordHwy.Checked = true;
 				}
@@ -78,7 +78,7 @@ namespace briveria
 					return;
 				}
 
-				AppEnv.SERVER_HOST = rbNetwordHwy.Checked ? "https://sf.cloud.example" : "http://203.0.113.10:8080";
+				AppEnv.SERVER_HOST = rbNetwordHwy.Checked ? AppEnv.GetSetting("ServerHostCloud", "https://sf.cloud.example") : AppEnv.GetSetting("ServerHostCTC", "http://203.0.113.10:8080");
 				SysConfig.SetValue("ServerHostPref", AppEnv.SERVER_HOST);
 
 				CacheUtils.GetJsonUser(this, "用户登录", loginName, passWord, (data) =>{

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace briveria.exam
 {
-    public partial class UCExamManagerCS : briveria.zmq.UCBase
+    public partial class UCExamManagerCS : briveria.UCBase
     {
         private const bool AUTO_CAMERA = true;
 

@@ -13,7 +13,6 @@ using System.IO;
 
 using RaltaFen;
 using RaltaFen.Net.Http;
-using RaltaFen.Net.Mina;
 using PrileTro;
 using PrileTro.Entity;
 using PrileTro.Dao;

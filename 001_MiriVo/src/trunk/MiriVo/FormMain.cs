@@ -61,9 +61,9 @@ namespace MiriVo
             {
                 log = Logger.GetInstance(Logger.Level.DEBUG, "hw"); // 安装日志信息
                 appDataPath = Utils.GetAppDataPath();
-                AppEnv.SERVER_HOST = "https://app.example";
+                AppEnv.SERVER_HOST = AppEnv.GetSetting("ServerHostApp", "https://app.example");
 
-                string exePath = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+                string exePath = Application.ExecutablePath; // Mono 下 MainModule 是 mono 本身，db 目录要在 exe 旁边
                 exeFilePath = Path.GetDirectoryName(exePath);
                 dbFilePath = exeFilePath + Path.DirectorySeparatorChar + "db";
 
@@ -197,7 +197,7 @@ namespace MiriVo
                     PrileTro.AppType appType = (PrileTro.AppType)cbxAppType.SelectedItem;
                     if (this.appTypeCode.Equals("P"))
                     {
-                        FormRegisterUser formRegUser = new FormRegisterUser();
+                        briveria.user.FormUserRegister formRegUser = new briveria.user.FormUserRegister();
                         formRegUser.loginName = this.txFieldA.Text;
                         if (formRegUser.ShowDialog(this) == DialogResult.OK)
                         {

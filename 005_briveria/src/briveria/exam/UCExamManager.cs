@@ -11,7 +11,6 @@ using ESBasic;
 using PrileTro;
 using RaltaFen.Net.Http;
 
-using Oraycn;
 using CCWin.SkinControl;
 
 using Newtonsoft.Json;

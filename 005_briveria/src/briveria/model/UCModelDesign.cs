@@ -610,9 +610,9 @@ namespace briveria.model
                                     MessageBox.Show("删除失败", "提醒");
                                 }
                             }
-                            catch (Exception e)
+                            catch (Exception ee)
                             {
-                                MessageBox.Show("删除后关闭画布出错：" + e.Message, "提醒");
+                                MessageBox.Show("删除后关闭画布出错：" + ee.Message, "提醒");
                             }
                         }, (msg) =>
                         {

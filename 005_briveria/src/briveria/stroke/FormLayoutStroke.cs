@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using RaltaFen.UI;
-using RaltaFen.Util;
 using PrileTro;
 using PrileTro.Entity;
 

@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using RaltaFen.Util;
 using PrileTro;
 using PrileTro.Dao;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Bson;
 using PrileTro.Entity;
-using ESBasic.Security;
-using RaltaFen.UI;
 
 namespace briveria.test
 {

@@ -40,7 +40,7 @@ namespace briveria.user
                     rbFemale.Checked = true;
                 }
 
-                dtPickerBirthday.Text = user["birthday"].ToString();
+                dtPickerBirthday.Value = Convert.ToDateTime(user["birthday"].ToString()); //服务器给的是“yyyy-MM-dd HH:mm”，Mono 的 Text 只认 CustomFormat
 
                 this.txDescription.Text = user["description"].ToString();
             }

@@ -10,7 +10,6 @@ using PrileTro.Dao;
 using ESBasic;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using PrileTro.TestPaper;
 using CCWin.SkinControl;
 
 namespace briveria.train

@@ -6,9 +6,7 @@ using briveria.train;
 using RaltaFen;
 using PrileTro;
 using RaltaFen.Net.Http;
-using RaltaFen.School;
 using System.Collections.Specialized;
-using PrileTro.Util;
 
 namespace briveria.train
 {

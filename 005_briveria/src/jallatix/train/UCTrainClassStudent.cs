@@ -5,14 +5,9 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Collections.Specialized;
-using Oraycn.MFile;
 
 using RaltaFen;
-using RaltaFen.Win;
 using RaltaFen.Net.Http;
-using RaltaFen.XML;
-using RaltaFen.Forms;
-using RaltaFen.Local.SQLite;
 using SelveRia;
 using PrileTro;
 
@@ -40,8 +35,8 @@ namespace briveria.train
                 flowLayoutPanelList.AutoScroll = true;
                 cbxPageSize.SelectedIndex = 1;
 
-                AppUtils.LoadComboBox(this.ParentForm, cbxSubject, "/jallatix/trainSubjectService/find.action", "加载培训科目", 1, "", "", "", "id", "name");
-                AppUtils.LoadComboBox(this.ParentForm, cbxType, "/jallatix/trainClassTypeService/find.action", "加载培训班类型", 1, "", "", "", "id", "name");
+                AppUtils.LoadComboBox(this.ParentForm, cbxSubject, "/hw/trainSubjectService/find.action", "加载培训科目", 1, "", "", "", "id", "name");
+                AppUtils.LoadComboBox(this.ParentForm, cbxType, "/hw/trainClassTypeService/find.action", "加载培训班类型", 1, "", "", "", "id", "name");
             }
             catch (Exception ee)
             {
@@ -61,7 +56,7 @@ namespace briveria.train
                     AppUtils.ResetComboBox(cbxDistrict);
                     if (typeName.IndexOf("现场") >= 0 || typeName.IndexOf("学校") >= 0)
                     {                        
-                        AppUtils.LoadComboBox(this.ParentForm, cbxProvince, "/jallatix/addressProvinceService/find.action", "加载省份", 2, "", "", "", "id", "name");
+                        AppUtils.LoadComboBox(this.ParentForm, cbxProvince, "/hw/addressProvinceService/find.action", "加载省份", 2, "", "", "", "id", "name");
 
                         cbxProvince.Enabled = true;
                         cbxCity.Enabled = true;
@@ -92,7 +87,7 @@ namespace briveria.train
                     if (cbxProvince.SelectedIndex > 0)
                     {
                         string provinceId = ((ListItem)cbxProvince.SelectedItem).Id;
-                        AppUtils.LoadComboBox(this.ParentForm, cbxCity, "/jallatix/addressCityService/find.action", "加载城市", 2, "provinceId", provinceId, "", "id", "name");
+                        AppUtils.LoadComboBox(this.ParentForm, cbxCity, "/hw/addressCityService/find.action", "加载城市", 2, "provinceId", provinceId, "", "id", "name");
                     }
                 }
             }
@@ -112,7 +107,7 @@ namespace briveria.train
                     if (cbxCity.SelectedIndex > 0)
                     {
                         string cityId = ((ListItem)cbxCity.SelectedItem).Id;
-                        AppUtils.LoadComboBox(this.ParentForm, cbxDistrict, "/jallatix/addressDistrictService/find.action", "加载区县", 2, "cityId", cityId, "", "id", "name");
+                        AppUtils.LoadComboBox(this.ParentForm, cbxDistrict, "/hw/addressDistrictService/find.action", "加载区县", 2, "cityId", cityId, "", "id", "name");
                     }
                 }
             }
@@ -166,7 +161,7 @@ namespace briveria.train
                     }
                 }
 
-                string url = "/jallatix/trainClassService/findWithNameByIds2.action";
+                string url = "/hw/trainClassService/findWithNameByIds2.action";
                 NameValueCollection body = new NameValueCollection();
                 body.Add("userId", userInfo.Id.ToString());
                 body.Add("stateId", "3");

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using RaltaFen;
 using RaltaFen.Net.Http;
 using PrileTro;
-using PrileTro.DB;
 using GarleLin;
 using CCWin.SkinControl;
 using briveria.train;

@@ -69,7 +69,7 @@ namespace briveria.user
         {
             try
             {
-                Dictionary<string, String> paras = null;
+                NameValueCollection paras = null;
                 string keyName = "";
                 string valueName = "";
                 string serviceUrl = "/hw/addressTypeService/find.action";
@@ -94,7 +94,7 @@ namespace briveria.user
         {
             try
             {
-                Dictionary<string, String> paras = null;
+                NameValueCollection paras = null;
                 string keyName = "";
                 string valueName = "";
                 string serviceUrl = "/hw/addressProvinceService/find.action";
@@ -132,7 +132,7 @@ namespace briveria.user
                     MessageBox.Show("请先选择省份，再选择城市。", "提示");
                     return;
                 }
-                Dictionary<string, String> paras = null;
+                NameValueCollection paras = null;
                 string keyName = "provinceId";
                 string valueName = provinceId;
                 string serviceUrl = "/hw/addressCityService/find.action";
@@ -166,7 +166,7 @@ namespace briveria.user
                     MessageBox.Show("请先选择城市，再选择区县。", "提示");
                     return;
                 }
-                Dictionary<string, String> paras = null;
+                NameValueCollection paras = null;
                 string keyName = "cityId";
                 string valueName = cityId;
                 string serviceUrl = "/hw/addressDistrictService/find.action";

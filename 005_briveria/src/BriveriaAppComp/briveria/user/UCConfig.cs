@@ -2,15 +2,11 @@ using System;
 using System.Windows.Forms;
 
 using briveria.Properties;
-using briveria.extension;
-using briveria.net;
 
 using CCWin.SkinControl;
 
 using RaltaFen;
-using RaltaFen.Math;
 using RaltaFen.Net.Http;
-using RaltaFen.Net.Tcp;
 using PrileTro;
 
 namespace briveria.user

@@ -8,7 +8,6 @@ using CCWin.SkinControl;
 using PrileTro;
 using briveria.train;
 using RaltaFen.Net.Http;
-using PrileTro.backup;
 using RaltaFen;
 
 namespace briveria.dict

@@ -1,8 +1,6 @@
 using CCWin.SkinControl;
 using PrileTro;
 using RaltaFen.Net.Http;
-using RaltaFen.Text;
-using RaltaFen.Zmq;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Specialized;
@@ -13,7 +11,7 @@ namespace briveria.grade
     /// <summary>
     /// 作品评分
     /// </summary>
-    public partial class FormGradeScore : PrileTro.FormBase
+    public partial class FormGradeScore : FormBase
     {
         private String srcImage = "";
         private String srcVideo = "";

@@ -37,7 +37,7 @@ namespace briveria.dict
 		{
 			try
 			{
-				String appTempPath = Utils.GetAppTempPath("jallatix");
+				String appTempPath = Utils.GetAppTempPath("hw");
 				this.tempFile = appTempPath + Path.DirectorySeparatorChar + @"CalligraphyDictionary5.png";
 	
 				this.canvas.Visible = false;
@@ -121,7 +121,7 @@ namespace briveria.dict
 						this.keyword0 = keyword;
 						this.loading = true;
 		
-						String url = @"/jallatix/calligraphyModelService/findModelsByTypeIdAndKeyword.action";
+						String url = @"/hw/calligraphyModelService/findModelsByTypeIdAndKeyword.action";
 						NameValueCollection parameters = new NameValueCollection();
 						parameters.Add(@"typeId", @"2");
 						parameters.Add(@"keyword", keyword);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CCWin;
 using RaltaFen;
-using briveria.app;
 using PrileTro.Entity;
 
 using IInt32 = System.Int32;

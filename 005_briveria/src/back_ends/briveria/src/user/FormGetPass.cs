@@ -7,7 +7,6 @@ using System.Collections.Specialized;
 using PrileTro;
 using Newtonsoft.Json.Linq;
 
-using ESBasic.Security;
 using RaltaFen.Net.Http;
 
 namespace briveria.user

@@ -433,7 +433,7 @@ namespace briveria.grade
                         List<ListViewItem> lstImgs = new List<ListViewItem>();                        
                         foreach (JObject img in files)
                         {
-                            var extentTitle=img["gradePatternName"] + img["gradeFontName"]+"《" + img["title"] + "》";
+                            var extentTitle=(string)img["gradePatternName"] + (string)img["gradeFontName"]+"《" + img["title"] + "》";
                             img.Add("extentTitle", extentTitle);
                             var item = new ListViewItem(makeFileName(img), "img.png");
                             item.Tag = img;

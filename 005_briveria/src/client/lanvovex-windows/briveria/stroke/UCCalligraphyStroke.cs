@@ -8,8 +8,6 @@ using briveria.article;
 using PrileTro.Entity;
 using RaltaFen.Task;
 using PrileTro.Dao;
-using PrileTro.Module;
-using PrileTro.Comp;
 using RaltaFen;
 
 namespace briveria.stroke

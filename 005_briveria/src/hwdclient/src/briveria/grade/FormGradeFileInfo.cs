@@ -5,10 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CCWin;
 using CCWin.SkinClass;
-using ESBasic.Loggers;
-using RaltaFen.App;
 using RaltaFen.Net.Http;
-using RaltaFen.Pub;
 using PrileTro;
 using Newtonsoft.Json.Linq;
 

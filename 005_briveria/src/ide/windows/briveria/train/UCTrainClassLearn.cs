@@ -1079,7 +1079,7 @@ namespace briveria.train
             // 本地备课目录
             String rootPath = Utils.GetAppCustomPath("hw", "LessonFile");
             String order = Utils.PaddingString("0", 3, selectedTrainLesson.LessonOrder);
-            rootPath = rootPath + "\\" + selectedTrainClass.TypeName + "\\" + selectedTrainClass.Name + "\\第" + order + "课\\";
+            rootPath = Path.Combine(rootPath, selectedTrainClass.TypeName, selectedTrainClass.Name, "第" + order + "课") + Path.DirectorySeparatorChar;
             selectedLessonFilePath = rootPath;
 
             lvGroupFile = new ListViewGroup("备课");

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using RaltaFen.Format;
 using CCWin.SkinControl;
 using Newtonsoft.Json.Linq;
 using PrileTro;
@@ -185,7 +184,7 @@ namespace briveria.train
                             }
                         }
 
-                        uPath = "/jallatix/trainClassStudentService/set.action";
+                        uPath = "/hw/trainClassStudentService/set.action";
                         data.Add("classId", trainClass["id"].ToString());
                         data.Add("userId", userInfo.Id.ToString());
                         data.Add("stateId", "1");
@@ -194,7 +193,7 @@ namespace briveria.train
                     }
                     else
                     {
-                        uPath = "/jallatix/trainClassStudentService/del.action";
+                        uPath = "/hw/trainClassStudentService/del.action";
                         data.Add("id", trainClass["myStudentId"].ToString());
                     }
 

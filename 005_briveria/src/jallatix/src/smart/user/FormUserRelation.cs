@@ -4,7 +4,6 @@ using PrileTro;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using System.Collections.Specialized;
-using briveria.util;
 using RaltaFen.Net.Http;
 
 namespace briveria.user
@@ -43,7 +42,7 @@ namespace briveria.user
             {
                 SelectResult result = AppUtils.SelectItems(mainParent, types,
                     "加载关系类型", typeId,
-                    "/jallatix/relationTypeService/find.action", null, 0, "", "", "id", "name");
+                    "/hw/relationTypeService/find.action", null, 0, "", "", "id", "name");
                 types = result.List;
                 if (result.SelectedItem != null
                     && !typeId.Equals(result.SelectedItem.Id))
@@ -93,7 +92,7 @@ namespace briveria.user
                     userName = userRelation["userName"] + "";
                     relationUserId = userRelation["relationUserId"] + "";
                 }
-                string requestUrl = "/jallatix/userRelationService/set.action";
+                string requestUrl = "/hw/userRelationService/set.action";
                 NameValueCollection reqParams = new NameValueCollection();
                 reqParams.Add("id", id);
                 reqParams.Add("userId", userId);

@@ -115,7 +115,10 @@ namespace CalveTia
         private void ExitApp()
         {
             this.Close();
-            Application.DoEvents();
+            if (Type.GetType("Mono.Runtime") == null) // Mono 的 DoEvents 会取走主窗体关闭时投递的退出消息，程序就不退出了
+            {
+                Application.DoEvents();
+            }
             Application.Exit();
         }
 
