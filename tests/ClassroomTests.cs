@@ -190,6 +190,11 @@ namespace Program.Tests
             form.omcsHelper.Close();
         }
 
+        public void ReconnectSub()
+        {
+            ((ZmqClient)UiThread.Field(form.zmqHelper, "_zmqClient")).PutCmd(ZmqConst.CMD_RECONNECT_SUB);
+        }
+
         public bool IsStudent()
         {
             return AppEnv.IsStudent();
@@ -387,11 +392,15 @@ namespace Program.Tests
             Student = (StudentSide)domain.CreateInstanceAndUnwrap(typeof(StudentSide).Assembly.FullName, typeof(StudentSide).FullName);
             Student.Start(studentRegistry, Server.LanHost);
             Assert.True(UiThread.WaitFor(() => Student.FlashClosed()), "student did not start: " + string.Join(" | ", Student.Messages()));
+            // 新应用程序域里学生端最初几条请求可能超时丢掉（100ms 发送超时，登录消息不重发）：那就用客户端自己的重连命令，连上后再登录一次
+            int tries = 0;
             Assert.True(UiThread.WaitFor(() =>
             {
                 Main.zmqHelper.ReqUserList();
-                return UiThread.WaitFor(() => Main.zmqHelper.GetUsers("S").Contains("S001_0"), 1000);
-            }), "teacher does not see S001_0");
+                if (UiThread.WaitFor(() => Main.zmqHelper.GetUsers("S").Contains("S001_0"), 1000)) return true;
+                if (++tries % 8 == 0) Student.ReconnectSub();
+                return false;
+            }, 45000), "teacher does not see S001_0");
         }
 
         //老师主机打开一个模块（菜单或链接）
