@@ -157,7 +157,7 @@ namespace Program.Tests
     /// 学生端（另一个应用程序域：自己的 AppEnv、注册表、Zmq 客户端和 OMCS 管理器）：安装过的学生机（S，席位 S001，老师机 127.0.0.1）
     /// 上的 briveria.FormMain，按程序的方式启动（FormMain_Load），测试经这个对象操作它
     /// </summary>
-    public class StudentSide : MarshalByRefObject
+    public partial class StudentSide : MarshalByRefObject
     {
         private UiThread ui;
         private FormMain form;

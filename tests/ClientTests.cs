@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using briveria;
@@ -203,6 +204,52 @@ namespace Program.Tests
             Assert.Contains("五体字典", names);
             // 个人版没有课堂资料/虚拟教室
             Assert.DoesNotContain("课堂资料", names);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void TitleLinksLockScreenOpenFormTestAndConfirmLogout()
+        {
+            LoginToCache();
+            briveria.FormMain form = new briveria.FormMain();
+            form.userInfo = CacheUtils.GetUserInfo();
+            form.mainParent = form;
+            // 不走 FormMain_Load（注册表）：主窗口已经登录进来了
+            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
+            form.Show();
+
+            // 模式窗口打开后记下类型：锁屏蒙版双击解锁，FormTest 直接关
+            List<string> opened = new List<string>();
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                {
+                    if (f is FormMask || f is FormTest)
+                    {
+                        opened.Add(f.GetType().Name);
+                        if (f is FormMask)
+                        {
+                            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty });
+                        }
+                        else
+                        {
+                            f.Close();
+                        }
+                    }
+                }
+            };
+            closer.Start();
+            Call(form, "linkLockScreen_LinkClicked", form, null);
+            Call(form, "lblUserName_Click", form, EventArgs.Empty);
+            closer.Stop();
+            Assert.True(opened.SequenceEqual(new[] { "FormMask", "FormTest" }), string.Join(" | ", opened.Concat(messages)));
+
+            // 注销要先确认：回答“否”就留在主窗口
+            answer = DialogResult.No;
+            Call(form, "linkLogout_LinkClicked", form, null);
+            Assert.Contains("确定要注销当前登录，进行重新登录吗？", messages);
+            Assert.True(form.Visible && !form.IsDisposed);
             form.Dispose();
         }
 

@@ -226,6 +226,64 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ExamBankBrowsesTopicSubjectsOptionsAndDetail()
+        {
+            FormBase host = new FormBase();
+            host.mainParent = host;
+            host.Show();
+            SyncCache(host, CacheUtils.CT_EXAM_SUBJECT);
+            briveria.exam.UCExamSubject uc = OpenModule<briveria.exam.UCExamSubject>(host);
+            ListView lvTopic = Field<ListView>(uc, "lvTopic");
+            ListView lvSubject = Field<ListView>(uc, "lvSubject");
+            ListView lvOption = Field<ListView>(uc, "lvOption");
+
+            // 机构（只有一个，不能选）→ 科目
+            Assert.Equal("墨香书法学校", Field<ComboBox>(uc, "cbxOrg").Text);
+            Assert.Equal(new[] { "理论", "楷书", "硬笔书法等级考试（一级）" }, lvTopic.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray());
+
+            // 科目 → 题目（有图）→ 选项
+            lvTopic.Items[0].Selected = true;
+            Call(uc, "lvTopic_SelectedIndexChanged", uc, EventArgs.Empty);
+            Assert.Equal(new[] { "下列哪个字是独体字？", "书写时正确的握笔距笔尖约为？" }, lvSubject.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
+            Assert.Equal("有", lvSubject.Items[0].SubItems[3].Text);
+            lvSubject.Items[0].Selected = true;
+            Call(uc, "lvSubject_SelectedIndexChanged", uc, EventArgs.Empty);
+            Assert.Equal(new[] { "A", "B", "C" }, lvOption.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
+            Assert.Equal(1, uc.GetSelectedSubject().Id);
+
+            // 双击题目、选项：下载图片后在 FormArticleImage 里看详情
+            List<Article> shown = new List<Article>();
+            using (ArticleUi ui = new ArticleUi())
+            {
+                ui.Dialogs.Add(f =>
+                {
+                    if (f is briveria.article.FormArticleImage && ui.Once(f))
+                    {
+                        shown.Add(((briveria.article.FormArticleImage)f).article);
+                        f.Close();
+                        return true;
+                    }
+                    return false;
+                });
+                Call(uc, "lvSubject_DoubleClick", uc, EventArgs.Empty);
+                Pump(() => shown.Count == 1);
+                lvOption.Items[1].Selected = true;
+                Call(uc, "lvOption_DoubleClick", uc, EventArgs.Empty);
+                Pump(() => shown.Count == 2);
+            }
+            Assert.Equal(2, shown.Count);
+            Assert.Equal("硬笔书法等级考试（一级）单选1", shown[0].Title);
+            Assert.Contains("<b>题目：</b>下列哪个字是独体字？<br><b>答案：</b>A", shown[0].Description);
+            Assert.Equal("选项B", shown[1].Title);
+            Assert.Contains("<b>选项：</b>明", shown[1].Description);
+            Assert.Empty(messages);
+
+            uc.DisposeModule();
+            host.Close();
+            host.Dispose();
+        }
+
+        [Fact]
         public void FormChatTakesPhotoThroughStandInCamera()
         {
             FormBase host = new FormBase();

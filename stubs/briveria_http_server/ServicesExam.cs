@@ -135,7 +135,7 @@ namespace BriveriaHttpServer
                     if (kv.Length == 2 && int.TryParse(kv[0], NumberStyles.Integer, CultureInfo.InvariantCulture, out subjectId))
                     {
                         JObject subject = store.FindById("ExamSubject", subjectId);
-                        if (subject != null && EntityStore.TextOf(subject["answerCode"]) == kv[1])
+                        if (subject != null && EntityStore.TextOf(subject["code"]) == kv[1])
                         {
                             score++;
                         }

@@ -1930,7 +1930,7 @@ namespace briveria.exam
                         {
                             code = uds[0];
                         }
-                        vfName = code + "\\" + vfName;
+                        vfName = code + Path.DirectorySeparatorChar + vfName;
 
                         int resultIndex = getResultIndexById(resultId);
                         if (resultIndex >= 0)
