@@ -194,6 +194,22 @@ namespace Program.Tests
             Assert.Equal(new[] { "A", "B", "C" }, lvOption.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
 
             // 双击题目、选项：下载图片后在 FormArticleImage 里看详情
+            List<Article> shown = ShowSubjectAndOptionDetail(uc, lvOption);
+            Assert.Equal(2, shown.Count);
+            Assert.Equal("第一关单选1", shown[0].Title);
+            Assert.Contains("<b>答案：</b>A", shown[0].Description);
+            Assert.Equal("选项B", shown[1].Title);
+            Assert.Contains("<b>选项：</b>4画", shown[1].Description);
+            Assert.Empty(messages);
+
+            uc.DisposeModule();
+            host.Close();
+            host.Dispose();
+        }
+
+        //双击选中的题目，再双击第二个选项：记下 FormArticleImage 显示的文章
+        private List<Article> ShowSubjectAndOptionDetail(UserControl uc, ListView lvOption)
+        {
             List<Article> shown = new List<Article>();
             using (ArticleUi ui = new ArticleUi())
             {
@@ -213,16 +229,7 @@ namespace Program.Tests
                 Call(uc, "lvOption_DoubleClick", uc, EventArgs.Empty);
                 Pump(() => shown.Count == 2);
             }
-            Assert.Equal(2, shown.Count);
-            Assert.Equal("第一关单选1", shown[0].Title);
-            Assert.Contains("<b>答案：</b>A", shown[0].Description);
-            Assert.Equal("选项B", shown[1].Title);
-            Assert.Contains("<b>选项：</b>4画", shown[1].Description);
-            Assert.Empty(messages);
-
-            uc.DisposeModule();
-            host.Close();
-            host.Dispose();
+            return shown;
         }
 
         [Fact]
@@ -252,25 +259,7 @@ namespace Program.Tests
             Assert.Equal(1, uc.GetSelectedSubject().Id);
 
             // 双击题目、选项：下载图片后在 FormArticleImage 里看详情
-            List<Article> shown = new List<Article>();
-            using (ArticleUi ui = new ArticleUi())
-            {
-                ui.Dialogs.Add(f =>
-                {
-                    if (f is briveria.article.FormArticleImage && ui.Once(f))
-                    {
-                        shown.Add(((briveria.article.FormArticleImage)f).article);
-                        f.Close();
-                        return true;
-                    }
-                    return false;
-                });
-                Call(uc, "lvSubject_DoubleClick", uc, EventArgs.Empty);
-                Pump(() => shown.Count == 1);
-                lvOption.Items[1].Selected = true;
-                Call(uc, "lvOption_DoubleClick", uc, EventArgs.Empty);
-                Pump(() => shown.Count == 2);
-            }
+            List<Article> shown = ShowSubjectAndOptionDetail(uc, lvOption);
             Assert.Equal(2, shown.Count);
             Assert.Equal("硬笔书法等级考试（一级）单选1", shown[0].Title);
             Assert.Contains("<b>题目：</b>下列哪个字是独体字？<br><b>答案：</b>A", shown[0].Description);
