@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using briveria;
+using BriveriaHttpServer;
 using PrileTro;
 using PrileTro.Entity;
 using RaltaFen;
@@ -13,7 +14,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// 客户端启动：MiriVo 安装（-i）写注册表和缓存、FormLogin 登录、FormMain 的菜单、FormBase.checkModuleVip
+    /// 客户端启动：MiriVo 安装（-i）写注册表和缓存、学生端安装和卸载（-u）、FormLogin 登录、FormMain 的菜单、FormBase.checkModuleVip
     /// （都用本进程的 hw 缓存，和其他用缓存的测试放在同一个集合里串行）
     /// </summary>
     [Collection("HwCache")]
@@ -155,6 +156,49 @@ namespace Program.Tests
             Assert.True(AppEnv.IsRegistry());
             form.Close();
             form.Dispose();
+        }
+
+        [Fact]
+        public void MiriVoStudentInstallThenUninstallRemovesKey()
+        {
+            // 老师机（127.0.0.1:18701，学生端写死的端口）上有老师安装时的 UserModule.db
+            LoginToCache();
+            string lanRoot = Path.Combine(server.TempDir, "teacher");
+            Directory.CreateDirectory(Path.Combine(lanRoot, "hw", "cache"));
+            File.Copy(Path.Combine(Utils.GetAppCachePath("hw"), "UserModule.db"), Path.Combine(lanRoot, "hw", "cache", "UserModule.db"));
+            StandInServer teacher = StandInServer.Start(new[] { 18701 }, Path.Combine(server.TempDir, "teacher-data"), lanRoot);
+            // 安装程序在 out/ 里运行，防火墙脚本从当前目录启动
+            Environment.CurrentDirectory = Path.GetDirectoryName(OutDb());
+            try
+            {
+                MiriVo.FormMain form = new MiriVo.FormMain();
+                form.mainArgs = new[] { "-i" };
+                form.Show();
+                Pump(() => form.Text == "安装配置", 3000);
+                SetField(form, "dbFilePath", OutDb());
+                ((ComboBox)Field(form, "cbxAppType")).SelectedValue = "S";
+                ((TextBox)Field(form, "txFieldA")).Text = "127.0.0.1";
+                ((TextBox)Field(form, "txFieldB")).Text = "S001";
+                Call(form, "btnOK_Click", form, EventArgs.Empty);
+                Pump(() => form.IsDisposed || messages.Count > 0);
+                Assert.Empty(messages);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("S", Utils.RegistryGetString(REG_KEY, "AppTypeCode", ""));
+                Assert.Equal("S001", Utils.RegistryGetString(REG_KEY, "SeatNum", ""));
+                Assert.Equal(ServerFixture.PersonalLogin, CacheUtils.GetUserInfo().LoginName);
+
+                // 卸载：学生端没有服务，移除注册表后关闭
+                form = new MiriVo.FormMain();
+                form.mainArgs = new[] { "-u" };
+                form.Show();
+                Pump(() => form.IsDisposed || messages.Count > 0);
+                Assert.Empty(messages);
+                Assert.False(Utils.RegistryExist(REG_KEY));
+            }
+            finally
+            {
+                teacher.Stop();
+            }
         }
 
         [Fact]
