@@ -259,15 +259,16 @@ namespace Program.Tests
             classes.Items[0].Selected = true;
 
             // 新增两份作业（选课次：不选被拒绝），删掉第二份
-            Func<int, Func<bool>> lesson = i => ui.Do<FormSelectLesson>(f =>
+            Func<int, Func<bool>> lesson = i =>
             {
-                ListView l = lv(f, "lvLesson");
-                if (l.Items.Count == 2)
+                Func<bool> pick = ui.Do<FormSelectLesson>(f =>
                 {
-                    l.Items[i].Selected = true;
+                    lv(f, "lvLesson").Items[i].Selected = true;
                     ui.Post(f, f, "btnOk_Click");
-                }
-            });
+                });
+                // 课次列表加载完才选
+                return () => ui.Find<FormSelectLesson>() != null && lv(ui.Find<FormSelectLesson>(), "lvLesson").Items.Count == 2 && pick();
+            };
             ui.Post(host, host.Module, "toolStripBtnAdd_Click");
             ui.Run(ui.Do<FormSelectLesson>(f => ui.Post(f, f, "btnOk_Click")), () => ui.Messages.Contains("请选择课次。"), lesson(0));
             ui.Expect(() => works.Items.Count == 1 && works.Items[0].Text == "课次1（写作中）");

@@ -12,6 +12,14 @@ namespace CCWin
     {
         private readonly List<CmSysButton> sysButtonItems = new List<CmSysButton>();
 
+        /// <summary>
+        /// 皮肤的边框和标题栏占的客户区（设计器里停靠的控件都从 (4, 28) 开始，底边留 4）
+        /// </summary>
+        protected override Padding DefaultPadding
+        {
+            get { return new Padding(4, 28, 4, 4); }
+        }
+
         #region 标题栏
         public Color BorderColor { get; set; }
         public Color CaptionBackColorTop { get; set; }
