@@ -516,8 +516,15 @@ namespace Program.Tests
             return null;
         }
 
+        // 最近一次 Pick 确定的选择窗口：关闭后到 ShowDialog 返回之前（Modal 仍为 true）调用它的代码还没拿到结果
+        private Form picked;
+
         private bool blocked(Type except)
         {
+            if (picked != null && picked.Modal)
+            {
+                return true;
+            }
             for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
             {
                 Form f = Application.OpenForms[i];
@@ -565,6 +572,7 @@ namespace Program.Tests
                     return false;
                 }
                 lb.SelectedIndex = i;
+                picked = f;
                 Post(f, f, "btnOk_Click");
                 return true;
             };
