@@ -221,6 +221,26 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ProcessStartFindsABareFileNameInTheProgramFolder()
+        {
+            // FormMain.ExitApp("CalveTia.exe", "-s SyncCache") 只给文件名，当前目录可以是别处（mono out/briveria.exe）
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                using (System.Diagnostics.Process p = Utils.ProcessStart("", "CalveTia.exe", "-s SyncCache", "", false, true, false, false))
+                {
+                    Assert.Equal(AppDomain.CurrentDomain.BaseDirectory, p.StartInfo.WorkingDirectory);
+                    p.Kill();
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        [Fact]
         public void IndicatorUsesTheLoading35Resource()
         {
             using (var panel = new Panel { Size = new System.Drawing.Size(100, 100) })

@@ -963,9 +963,13 @@ namespace RaltaFen
             ProcessStartInfo startInfo = new ProcessStartInfo();
             if (string.IsNullOrWhiteSpace(workingDir))
                 workingDir = Path.GetDirectoryName(exeFileName);
-            //再判断一次
+            //再判断一次（Mono 下 MainModule 是 mono 本身，取程序目录；Mono 也不像 Windows 那样先在程序目录里找文件）
             if (string.IsNullOrWhiteSpace(workingDir))
-                workingDir = Path.GetDirectoryName(ds.Process.GetCurrentProcess().MainModule.FileName);
+            {
+                workingDir = AppDomain.CurrentDomain.BaseDirectory;
+                if (File.Exists(Path.Combine(workingDir, exeFileName)))
+                    exeFileName = Path.Combine(workingDir, exeFileName);
+            }
             startInfo.WorkingDirectory = workingDir; //启动目录
             startInfo.UseShellExecute = useShellExec; //是否使用系统外壳程序
             startInfo.CreateNoWindow = createNoWindow; //是否创建窗口

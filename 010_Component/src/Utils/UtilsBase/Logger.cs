@@ -102,7 +102,7 @@ namespace RaltaFen
                     }
                     // 生成本次使用的日志文件名
                     logFileCnt++;
-                    var binPath = Process.GetCurrentProcess().MainModule.FileName;
+                    var binPath = System.Reflection.Assembly.GetEntryAssembly()?.Location ?? Process.GetCurrentProcess().MainModule.FileName; // Mono 下 MainModule 是 mono 本身
                     var logName = Path.GetFileNameWithoutExtension(binPath);
                     if (this._logDaily)
                     {
