@@ -354,7 +354,7 @@ namespace Program.Tests
             ui.Pump(() => lv.Items.Count > 0);
             Assert.Equal(2, lv.Items.Count);
             Assert.Equal("永", ArticleUi.Field<Control>(uc, "txChar").Text); // 只取一个字
-            ui.Pump(() => lv.Items.Cast<ListViewItem>().All(i => !string.IsNullOrEmpty(i.ImageKey))); // 缩略图下载完（同一文件同时下载两次会互相破坏缓存）
+            ui.Pump(() => lv.Items.Cast<ListViewItem>().All(i => i.ImageKey != "img.png")); // 缩略图下载完（同一文件同时下载两次会互相破坏缓存）
 
             // 放大：下载后用视频图片浏览窗体显示这张图
             FormVideoImage shown = null;
