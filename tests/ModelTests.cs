@@ -229,6 +229,50 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void GridImageManagerAddsLocalImageThatSavesAndReopens()
+        {
+            using (UiDriver d = new UiDriver())
+            {
+                string png = UiDriver.TempPng();
+                FormBase host;
+                UCModelDesign uc = ModelUi.Host<UCModelDesign>("创作", out host);
+                uc.InitModule();
+                Func<bool> shown = () => !(bool)ModelUi.Field(uc, "loading") && ((Control)ModelUi.Field(uc, "canvas")).Visible;
+                ModelUi.Call(uc, "openDesign", "1", true); // 用种子里的模板（一个表格“永之”）新建
+                d.Expect(shown);
+                ((ListView)ModelUi.Field(uc, "lvGrid")).Items[0].Selected = true;
+
+                // 表格→图片：新增（位置、大小、角度），上传本地图片，返回
+                FormImgManager m = null;
+                Func<ListView> lvImg = () => (ListView)ModelUi.Field(m, "lvImg");
+                d.Post(host, uc, "toolBtnGridImg_Click");
+                d.Run(d.Do<FormImgManager>(f => { m = f; d.Post(f, f, "btnAdd_Click"); }),
+                    d.Do<FormImgDesign>(f =>
+                    {
+                        ((NumericUpDown)ModelUi.Field(f, "numX")).Value = 10;
+                        ((NumericUpDown)ModelUi.Field(f, "numWidth")).Value = 100;
+                        ((NumericUpDown)ModelUi.Field(f, "numAngle")).Value = 30;
+                        d.Post(f, f, "btnOk_Click");
+                    }),
+                    () => lvImg().SelectedItems.Count == 1 && d.Do<FormImgManager>(f => d.Post(f, f, "btnLocalImg_Click"))(),
+                    d.ChooseFile(png),
+                    () => ((JObject)lvImg().Items[0].Tag)["srcImage"] != null && d.Do<FormImgManager>(f => d.Post(f, f, "btnCancel_Click"))());
+                d.Expect(() => !m.Visible && shown());
+
+                // 保存，重新打开：表格里有这张图
+                d.Post(host, uc, "toolBtnDesignSave_Click");
+                d.Expect(() => ModelUi.Field(uc, "design") != null && (int)((JObject)ModelUi.Field(uc, "design"))["id"] > 0 && shown());
+                ModelUi.Call(uc, "openDesign", ((JObject)ModelUi.Field(uc, "design"))["id"].ToString(), false);
+                d.Expect(() => ModelUi.Field(uc, "design") != null && shown());
+                JObject img = (JObject)((JObject)ModelUi.Field(uc, "design"))["grids"][0]["imgs"].Single();
+                Assert.Equal(new[] { 10, 100, 30 }, new[] { (int)img["x"], (int)img["width"], (int)img["angle"] });
+                Assert.Equal(1, ((System.Collections.Hashtable)ModelUi.Field(uc, "groundFiles")).Count);
+                uc.DisposeModule();
+                host.Close();
+            }
+        }
+
+        [Fact]
         public void GridPropertiesRefuseWhatTheCodeRefuses()
         {
             ui.Start();
@@ -292,8 +336,8 @@ namespace Program.Tests
             Assert.Equal(5, normal.Count);
             Assert.All(normal, c => Assert.Contains("NormalImage", (string)c["srcImage"]));
             Assert.All(original, c => Assert.Contains("OriginalImage", (string)c["srcImage"]));
-            // 楷书（第3格）有两种写法可换
-            Assert.Equal(2, ((JArray)normal[2]["models"]).Count);
+            // 楷书（第5格）有两种写法可换
+            Assert.Equal(2, ((JArray)normal[4]["models"]).Count);
             Assert.Empty(ui.Messages);
 
             UCModelDesignCanvas canvas = (UCModelDesignCanvas)ModelUi.Field(uc, "canvas");

@@ -91,6 +91,32 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ChildStrokeDoubleClickShowsTheChild()
+        {
+            FormBase host;
+            UCCalligraphyStroke uc = ModelUi.Host<UCCalligraphyStroke>("造字资料", out host);
+            uc.InitModule();
+            TreeView tv = (TreeView)ModelUi.Field(uc, "tvCategory");
+            ListView lvParent = (ListView)ModelUi.Field(uc, "lvParent");
+            ListView lvChild = (ListView)ModelUi.Field(uc, "lvChild");
+            ui.Pump(() => tv.Nodes.Count > 0);
+            tv.SelectedNode = node(tv, "横类");
+            lvParent.Items[0].Selected = true;
+            ui.Pump(() => lvChild.Items.Count > 0);
+
+            // 双击“短横”：图片窗口显示它的标题和透明图
+            briveria.article.FormArticleImage shown = null;
+            ui.AutoClose = fm => fm is briveria.article.FormArticleImage && (shown = (briveria.article.FormArticleImage)fm) != null;
+            lvChild.Items[1].Selected = true;
+            ModelUi.Call(uc, "lvChild_DoubleClick", lvChild, EventArgs.Empty);
+            ui.Pump(() => shown != null);
+            Assert.Equal("短横", shown.article.Title);
+            Assert.Equal("/hw/file/CalligraphyStroke/NormalImage/NormalImage3.png", shown.article.ContentExtra);
+            uc.DisposeModule();
+            host.Close();
+        }
+
+        [Fact]
         public void StrokeSelectReturnsLayoutSetAndLayoutModuleShowsIt()
         {
             FormBase host;

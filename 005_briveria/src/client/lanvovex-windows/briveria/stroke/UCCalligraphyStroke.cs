@@ -297,9 +297,9 @@ namespace briveria.stroke
         {
             try
             {
-                if (lvParent.SelectedItems.Count > 0)
+                if (lvChild.SelectedItems.Count > 0)
                 {
-                    CalligraphyStroke stroke = (CalligraphyStroke)lvParent.SelectedItems[0].Tag;
+                    CalligraphyStroke stroke = (CalligraphyStroke)lvChild.SelectedItems[0].Tag;
                     showDetailInfo(stroke, false);
                 }
             }
