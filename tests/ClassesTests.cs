@@ -287,6 +287,7 @@ namespace Program.Tests
             ui.Post(host, host.Module, "toolStripBtnUpload_Click");
             ui.Run(ui.ChooseFile(png));
             ui.Expect(() => work["workContent"].ToString() != "");
+            Assert.NotEqual("img.png", works.Items[0].ImageKey);
             ui.Post(host, host.Module, "toolStripBtnSubmit_Click");
             ui.Expect(() => works.Items[0].Text == "课次1（待批改）");
             host.Close();

@@ -599,6 +599,22 @@ namespace Program.Tests
                 });
                 Assert.True(UiThread.WaitFor(() => c.Teacher.Run(() => lvFile.Items.Count == 1 && lvFile.Items[0].Text == name)), "teacher does not see the file");
 
+                // 缩略图；双击在看图窗体里显示这张图片
+                Assert.Equal(name, c.Teacher.Run(() => lvFile.Items[0].ImageKey));
+                bool shown = false;
+                c.Teacher.OnDialog = f =>
+                {
+                    shown = f is FormVideoImage && UiThread.Field(f, "imgViewer") is KaiwaProjects.KpImageViewer v && v.Image != null;
+                    f.Close();
+                    return true;
+                };
+                c.Teacher.Run(() =>
+                {
+                    lvFile.Items[0].Selected = true;
+                    UiThread.Call(files, "lvFile_DoubleClick", files, EventArgs.Empty);
+                });
+                Assert.True(shown, "viewer shows no picture");
+
                 // 复制到备课：选培训班和课次，文件到 LessonFile/<类型>/<班>/第001课
                 c.Teacher.OnDialog = f =>
                 {

@@ -161,7 +161,7 @@ namespace Program.Tests
             Assert.Contains("关联文库", lv.Groups.Cast<ListViewGroup>().Select(g => g.Header));
 
             // 添加备课文件：在打开文件对话框里选文件，复制到 LessonFile/<类型>/<班>/第001课/
-            string src = Path.Combine(server.TempDir, "lesson_" + Guid.NewGuid().ToString("N") + ".txt");
+            string src = Path.Combine(server.TempDir, "lesson_" + Guid.NewGuid().ToString("N") + ".mp4");
             File.WriteAllText(src, "备课");
             string name = Path.GetFileName(src);
             ui.Dialogs.Add(f =>
@@ -180,6 +180,11 @@ namespace Program.Tests
             string dest = Path.Combine(Utils.GetAppCustomPath("hw", "LessonFile"), "免费在线课", "硬笔书法入门", "第001课", name);
             Assert.True(File.Exists(dest), "lesson file not in " + dest);
             Assert.Equal(new[] { name }, texts(lv, "备课"));
+
+            // 打开备课视频：本地文件交给播放器
+            lv.Items.Cast<ListViewItem>().First(i => i.Text == name).Selected = true;
+            ArticleUi.Call(uc, "ContentSelectedAndShow");
+            Assert.Equal(dest, ArticleUi.Field<AxWMPLib.AxWindowsMediaPlayer>(ArticleUi.Field<FormVideoImage>(uc, "formContentBrowse"), "mediaPlayer").URL);
 
             // 删除备课文件（确认“是”）
             ui.Answer = DialogResult.Yes;

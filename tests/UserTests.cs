@@ -59,9 +59,17 @@ namespace Program.Tests
             // 双击头像：选一张图片上传，服务器存下并记在用户的 icon 上
             string png = UiDriver.TempPng();
             string oldModified = host.userInfo.LastModified;
+            FormMain main = new FormMain();
+            host.Module.mainParent = main;
             ui.Post(host, host.Module, "pictureBoxIcon_DoubleClick");
             ui.Run(ui.ChooseFile(png));
             ui.Expect(() => host.userInfo.LastModified != oldModified);
+            // 新头像马上显示在个人信息和主窗体标题栏上
+            foreach (PictureBox pb in new[] { (PictureBox)UiDriver.Field(host.Module, "pictureBoxIcon"), (PictureBox)UiDriver.Field(main, "picIcon") })
+            {
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)pb.Image).GetPixel(pb.Image.Width / 2, pb.Image.Height / 2).ToArgb());
+            }
+            main.Dispose();
             Assert.Equal(File.ReadAllBytes(png), File.ReadAllBytes(server.StoredFile(host.userInfo.Icon)));
             host.Close();
 

@@ -352,7 +352,7 @@ namespace briveria
                     {
                         imgViewer.Visible = true;
                     }
-                    RaltaFen.Utils.SetKpImageViewer(imgViewer, "hw", "", currentItem.ImageUrl, currentItem.ImageLastModified);
+                    RaltaFen.Utils.SetKpImageViewer(imgViewer, "hw", currentItem.FileName, currentItem.ImageUrl, currentItem.ImageLastModified);
                 }
                 else
                 {
@@ -392,7 +392,7 @@ namespace briveria
                     {
                         mediaPlayer.Visible = true;
                     }
-                    mediaPlayHelper.LoadFile("", currentItem.VideoUrl, currentItem.VideoLastModified, true);
+                    mediaPlayHelper.LoadFile(learnMode.Equals(FormUtils.LEARN_MODE_VIDEO) ? currentItem.FileName : "", currentItem.VideoUrl, currentItem.VideoLastModified, true);
                 }
                 else
                 {

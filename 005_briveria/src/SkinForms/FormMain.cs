@@ -946,9 +946,9 @@ namespace briveria
             }
         }
 
-        public void SetUserIconImage(string fileName)
+        public void SetUserIconImage(string fileName, bool isLocal = false)
         {
-            RaltaFen.Utils.SetPictureBoxImage(this.picIcon, "hw", fileName, true, false);
+            RaltaFen.Utils.SetPictureBoxImage(this.picIcon, "hw", fileName, true, isLocal);
         }
 
         public void ShowUserName()

@@ -601,7 +601,7 @@ namespace briveria
 
                             if (File.Exists(fullName))
                             {
-                                Utils.SetListViewItemImage(imageListFile, lvItem, "hw", fullName, needCutImage: true,needCutCenterX:true);
+                                Utils.SetListViewItemImage(imageListFile, lvItem, "hw", fullName, isLocal: true, needCutImage: true,needCutCenterX:true);
                             }
                             else {
                                 if (AppEnv.IsStudent()) {
@@ -609,7 +609,7 @@ namespace briveria
                                     string url = "/hw/StudentFile/" + selectedUser + "/" + lvItem.Text;
                                     string shootTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                     AppHttp.Download(this, "下载文件", url, shootTime, (string data) => {
-                                        Utils.SetListViewItemImage(imageListFile, downloadItem, "hw", fullName, needCutImage: true, needCutCenterX: true);
+                                        Utils.SetListViewItemImage(imageListFile, downloadItem, "hw", fullName, isLocal: true, needCutImage: true, needCutCenterX: true);
                                     }, (string msg) => {
                                     });
                                 }
@@ -634,7 +634,7 @@ namespace briveria
                 {
                     if (File.Exists(destFileName))
                     {
-                        Utils.SetListViewItemImage(imageListFile, lvItem, "hw", destFileName, needCutImage: true,needCutCenterX:true);
+                        Utils.SetListViewItemImage(imageListFile, lvItem, "hw", destFileName, isLocal: true, needCutImage: true,needCutCenterX:true);
                     }
                 }
             }

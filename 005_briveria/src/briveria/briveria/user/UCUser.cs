@@ -131,10 +131,10 @@ namespace briveria.user
                         userInfo.Icon = data;
                         userInfo.LastModified = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                         string picUrl = Utils.LocalFileToUrlFile(fileName, data);
-                        Utils.SetPictureBoxImage(this.pictureBoxIcon, "hw", fileName, true, false);
+                        Utils.SetPictureBoxImage(this.pictureBoxIcon, "hw", fileName, true, true);
                         if (mainParent is FormMain)
                         {
-                            ((FormMain)mainParent).SetUserIconImage(picUrl);
+                            ((FormMain)mainParent).SetUserIconImage(picUrl, true);
                         }
                     }
                 );
@@ -157,7 +157,7 @@ namespace briveria.user
                         userInfo.Portrait = data;
                         userInfo.LastModified = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                         Utils.LocalFileToUrlFile(fileName, data);
-                        Utils.SetPictureBoxImage(this.pictureBoxPortrait, "hw", fileName, true, false);
+                        Utils.SetPictureBoxImage(this.pictureBoxPortrait, "hw", fileName, true, true);
                     }
                 );
             }

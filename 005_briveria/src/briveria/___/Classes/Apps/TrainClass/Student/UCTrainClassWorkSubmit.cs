@@ -286,7 +286,7 @@ namespace briveria.train
                                 jsonWork["lastModified"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
 
                                 string url = Utils.LocalFileToUrlFile(fileName, data);
-                                Utils.SetListViewItemImage(imageListWork, lvItem, "hw", url, true, false);
+                                Utils.SetListViewItemImage(imageListWork, lvItem, "hw", url, true, true);
                             }
                         );
 
