@@ -311,6 +311,7 @@ namespace Program.Tests
             ui.Post(t, t.Module, "toolStripBtnUpload_Click");
             ui.Run(ui.ChooseFile(png));
             ui.Expect(() => tWork["correctContent"].ToString() != "");
+            Assert.Equal(Path.GetFileName(tWork["correctContent"].ToString()), tWorks.Items[0].ImageKey);
             ui.Post(t, t.Module, "toolStripBtnSubmit_Click");
             ui.Expect(() => tWorks.Items[0].Text == "课次1（已批注）");
             t.Close();

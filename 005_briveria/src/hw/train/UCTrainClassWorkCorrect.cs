@@ -335,7 +335,7 @@ namespace briveria.train
 
                                 String urlFile = Utils.LocalFileToUrlFile(fileName, data);
 
-                                Utils.SetListViewItemImage(this.imageListWork, lvItem, "hw", urlFile, true, false);
+                                Utils.SetListViewItemImage(this.imageListWork, lvItem, "hw", urlFile, true, true);
                             }
                         );
                     }
