@@ -1,4 +1,4 @@
-// 强类型资源类：图片都是空白占位（1x1 PNG），见 Resources.resx
+// 强类型资源类：图片都是空白占位（1x1 PNG；米字格、九宫格、格一、格二是 512x512 白底，照画面画它们的大小），见 Resources.resx
 namespace briveria.Properties
 {
     using System;

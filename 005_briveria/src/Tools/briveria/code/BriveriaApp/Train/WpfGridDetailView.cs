@@ -45,6 +45,15 @@ namespace briveria.train
             {
                 _self = this;
             }
+            //Grid 行：上线、字、下线；每组两列：标题、内容
+            if (RowDefinitions.Count == 0)
+            {
+                RowDefinitions.Add(new RowDefinition());
+                RowDefinitions.Add(new RowDefinition() { Height = GridLength.Auto });
+                RowDefinitions.Add(new RowDefinition());
+            }
+            ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
+            ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
             //Grid 最前面加线
             Border header_line_a = new Border();
             header_line_a.Name = "gridHeaderLineA_" + contentType;
@@ -145,6 +154,7 @@ namespace briveria.train
             this._selectedContent = null;
             this._selectedIndex = -1;
             groupNames.Clear();
+            ColumnDefinitions.Clear();
             Children.Clear();
             tbtns.Clear();
         }

@@ -63,6 +63,7 @@ namespace briveria.train
         {
             RadioButton rbtn = (RadioButton)sender;
             string val = rbtn.Tag.ToString();
+            doSelect(rbtn);
         }
         #endregion
 
