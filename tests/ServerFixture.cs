@@ -97,6 +97,8 @@ namespace Program.Tests
             DataDir = Path.Combine(TempDir, "data");
             LanRoot = lanRoot ?? Path.Combine(TempDir, "lan");
             Directory.CreateDirectory(LanRoot);
+            //Mono 的文件对话框在上次的文件夹已不在时从桌面（~/Desktop）开始，桌面也不在就报错、选不了文件
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             Port = FreePort();
             LanPort = FreePort();
             while (LanPort == Port)
