@@ -82,34 +82,18 @@ namespace Program.Tests
             Assert.Equal(new[] { "长横", "短横" }, lvChild.Items.Cast<ListViewItem>().Select(i => ((CalligraphyStroke)i.Tag).Title));
 
             // 详情：下载笔画图片后打开图片窗口
-            ui.AutoClose = fm => fm is briveria.article.FormArticleImage;
+            briveria.article.FormArticleImage shown = null;
+            ui.AutoClose = fm => fm is briveria.article.FormArticleImage && (shown = (briveria.article.FormArticleImage)fm) != null;
             ModelUi.Call(uc, "showDetailInfo", (CalligraphyStroke)lvParent.Items[0].Tag, true, 9, "");
             ui.Pump(() => ui.Closed.Count > 0);
             Assert.Equal(new[] { "FormArticleImage" }, ui.Closed);
-            uc.DisposeModule();
-            host.Close();
-        }
 
-        [Fact]
-        public void ChildStrokeDoubleClickShowsTheChild()
-        {
-            FormBase host;
-            UCCalligraphyStroke uc = ModelUi.Host<UCCalligraphyStroke>("造字资料", out host);
-            uc.InitModule();
-            TreeView tv = (TreeView)ModelUi.Field(uc, "tvCategory");
-            ListView lvParent = (ListView)ModelUi.Field(uc, "lvParent");
-            ListView lvChild = (ListView)ModelUi.Field(uc, "lvChild");
-            ui.Pump(() => tv.Nodes.Count > 0);
-            tv.SelectedNode = node(tv, "横类");
-            lvParent.Items[0].Selected = true;
-            ui.Pump(() => lvChild.Items.Count > 0);
-
-            // 双击“短横”：图片窗口显示它的标题和透明图
-            briveria.article.FormArticleImage shown = null;
-            ui.AutoClose = fm => fm is briveria.article.FormArticleImage && (shown = (briveria.article.FormArticleImage)fm) != null;
+            // 双击子笔画“短横”（等两个子笔画的缩略图下载完，同一文件不同时下载）：图片窗口显示它的标题和透明图
+            ui.Pump(() => ((ImageList)ModelUi.Field(uc, "imageChild")).Images.Count == 3);
+            briveria.article.FormArticleImage parentShown = shown;
             lvChild.Items[1].Selected = true;
             ModelUi.Call(uc, "lvChild_DoubleClick", lvChild, EventArgs.Empty);
-            ui.Pump(() => shown != null);
+            ui.Pump(() => shown != parentShown);
             Assert.Equal("短横", shown.article.Title);
             Assert.Equal("/hw/file/CalligraphyStroke/NormalImage/NormalImage3.png", shown.article.ContentExtra);
             uc.DisposeModule();
