@@ -27,6 +27,7 @@ namespace SeltaRixService
                 log.Debug("ZmqService Start Success");
             }catch(Exception e){
                 log.Error("ZmqService Start Failure: " + e.Message, e);
+                throw;
             }
 
         }
