@@ -118,6 +118,7 @@ namespace briveria.model
             if (elements != null && elements.Count > 0)
             {
                 loading = true;
+                Hashtable oldImgFiles = this.imgFiles;
                 this.imgFiles = null;
                 List<HttpDownItem> imageFiles = new List<HttpDownItem>();
 
@@ -156,6 +157,8 @@ namespace briveria.model
                         delegate(string msg)
                         {
                             loading = false;
+                            this.imgFiles = oldImgFiles;
+                            this.makeCanvasItems();
                             MessageBox.Show("加载图片文件出错：" + msg, "提醒");
                         }, true);
                 }
