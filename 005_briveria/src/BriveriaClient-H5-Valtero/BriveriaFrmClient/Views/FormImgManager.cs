@@ -255,6 +255,7 @@ namespace briveria.model
                                     String lastModified = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                     img["srcImage"] = data;
                                     img["lastModified"] = lastModified;
+                                    modified = true;
                                     String destFileName = Utils.LocalFileToUrlFile(fileName, data);
                                     Utils.EncryptFile(destFileName);
                                     Utils.SetListViewItemImage(imageList, lvItem, "hw", destFileName, false, false);
@@ -305,6 +306,7 @@ namespace briveria.model
                                 String srcImage = imgData["srcImage"].ToString();
                                 img["srcImage"] = srcImage;
                                 img["lastModified"] = lastModified;
+                                modified = true;
                                 if (!String.IsNullOrWhiteSpace(srcImage) && !String.IsNullOrWhiteSpace(lastModified))
                                 {
                                     // 加载图片
