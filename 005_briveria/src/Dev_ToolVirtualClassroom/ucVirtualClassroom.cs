@@ -291,7 +291,7 @@ namespace briveria
 
         private void openFormChat(string user)
         {
-            if (user.StartsWith("S"))
+            if (user.StartsWith("S") && user.IndexOf("@") > 0)
             {
                 int pos = user.IndexOf("@");
                 int cameraIndex = Convert.ToInt32(user.Substring(pos + 1));
