@@ -158,7 +158,7 @@ namespace briveria {
 					ofdFilter = "JPG图片|*.jpg|PNG图片|*.png|BMP图片|*.bmp|Gif图片|*.gif";
 				} else {
 					ofdTitle = "选择" + rbMimeTypeVideo.Text;
-					ofdFilter = "JPG图片|*.jpg|PNG图片|*.png|BMP图片|*.bmp|Gif图片|*.gif";
+					ofdFilter = "MP4视频|*.mp4";
 				}
 				string entityName = txEntityName.Text;
 				string entityField = txEntityField.Text;
