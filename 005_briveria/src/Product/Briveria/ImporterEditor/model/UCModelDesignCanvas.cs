@@ -262,9 +262,12 @@ namespace briveria.model
                     if (!String.IsNullOrWhiteSpace(filename))
                     {
                         Bitmap img = RaltaFen.Utils.GetImage("hw", filename, width, height, true, false);
-                        foreground_g.DrawImage(img, mainFrame);
+                        if (img != null)
+                        {
+                            foreground_g.DrawImage(img, mainFrame);
+                            img.Dispose();
+                        }
                         foreground_g.Dispose();
-                        img.Dispose();
                     }
                 }               
 
