@@ -935,9 +935,17 @@ namespace briveria
                         }
                     }, delegate(string msg)
                     {
+                        if (zmqHelper != null)
+                        {
+                            zmqHelper.SendToMaster("ClientLoadComplete#" + clientUser);
+                        }
                         MessageBox.Show("加载用户头像失败：" + msg, "提醒");
                     });
                     return;
+                }
+                if (zmqHelper != null)
+                {
+                    zmqHelper.SendToMaster("ClientLoadComplete#" + clientUser);
                 }
                 if (autoOpenHome == 1)
                 {
