@@ -109,6 +109,7 @@ namespace briveria.train
                 rbtn.IsChecked = true;
             }
             _selectedRbtn = rbtn;
+            this._checkedValue = rbtn.Tag.ToString();
             if (sameToPrevious)
             {
                 if (CheckedChanged != null && _self != null)
