@@ -99,6 +99,8 @@ namespace briveria.user
                     if (string.IsNullOrWhiteSpace(code))
                     {
                         MessageBox.Show("验证码必须输入", "提示");
+                        btnGetPass.Enabled = true;
+                        cbxPhone.Enabled = true;
                         this.txCode.Focus();
                         return;
                     }
