@@ -802,6 +802,7 @@ namespace briveria.exam
                         {
                             ret = true;
                             examPlan = jo;
+                            examFlagId = 0;
                             examResults = (JArray)jo["examResults"];
                             examSubjects = (JArray)jo["examSubjects"];
                             if (examResults == null)
@@ -882,7 +883,8 @@ namespace briveria.exam
 
                 if (hasSigninStuff)
                 {
-                    examPlan["examFlag"] = 1;
+                    examFlagId = 1;
+                    examPlan["examFlag"] = examFlagId;
                     lblExamStateName.Text = "签到中";
 
                     btnSelectSubject.Visible = false;
@@ -898,6 +900,10 @@ namespace briveria.exam
                     {
                         MessageBox.Show(msg, "提醒");
                     });
+                }
+                else
+                {
+                    showExamResultsComplete();
                 }
             }
             else
