@@ -992,6 +992,7 @@ namespace briveria.model
                                     }
                                 }
                                 canvas.SetSelectedModel(selectModel);
+                                modified = true;
                             }
                         }
                     }
@@ -1391,6 +1392,7 @@ namespace briveria.model
                         addGroundFile(url, lastModified, urlFile);
                     }
                 }
+                modified = true;
                 drawCanvas();
             }
         }
