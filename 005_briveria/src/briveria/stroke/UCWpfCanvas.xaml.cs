@@ -254,7 +254,13 @@ namespace briveria.stroke
                 }
                 else
                 {
-                    printItems = items;
+                    foreach (WpfCanvasItem item in items)
+                    {
+                        if (item.Image != null && item.Visible)
+                        {
+                            printItems.Add(item);
+                        }
+                    }
                 }
 
                 if (printItems != null && printItems.Count > 0)
