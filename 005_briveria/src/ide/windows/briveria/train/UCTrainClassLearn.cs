@@ -1221,6 +1221,10 @@ namespace briveria.train
                         }
                     });
             }
+            else if (AppEnv.IsStudent() && AppEnv.LEARN_SHARING)
+            {
+                ShareLearnActionEnd();
+            }
         }
 
         private void ContentSelectedAndShow()
@@ -1291,6 +1295,10 @@ namespace briveria.train
                     }
                     else if (tlc.ContentType == TrainLessonContentType.DatumDoc)
                     {
+                        if (AppEnv.IsStudent() && AppEnv.LEARN_SHARING)
+                        {
+                            ShareLearnActionEnd();
+                        }
                         ContentItem ci = datumDocItems[tlc.ContentIndex];
                         if (ci != null)
                         {
@@ -1326,6 +1334,10 @@ namespace briveria.train
                     }
                     else if (tlc.ContentType == TrainLessonContentType.FileDoc)
                     {
+                        if (AppEnv.IsStudent() && AppEnv.LEARN_SHARING)
+                        {
+                            ShareLearnActionEnd();
+                        }
                         ContentItem ci = fileDocItems[tlc.ContentIndex];
                         if (ci != null && !String.IsNullOrWhiteSpace(ci.FileName))
                         {
@@ -1342,6 +1354,10 @@ namespace briveria.train
                     }
                     else if (tlc.ContentType == TrainLessonContentType.ArticleDoc)
                     {
+                        if (AppEnv.IsStudent() && AppEnv.LEARN_SHARING)
+                        {
+                            ShareLearnActionEnd();
+                        }
                         ContentItem ci = articleDocItems[tlc.ContentIndex];
                         if (ci != null)
                         {
