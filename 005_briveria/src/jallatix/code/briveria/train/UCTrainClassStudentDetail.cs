@@ -213,6 +213,7 @@ namespace briveria.train
                         }
 
                         trainClass["myStudentId"] = id;
+                        trainClass["myStudentStateId"] = uType.Equals("报名") ? Convert.ToInt32(JObject.Parse(body)["stateId"]) : 0;
                         trainClass["studentCount"] = studentCount;
                         InitModule();
 
