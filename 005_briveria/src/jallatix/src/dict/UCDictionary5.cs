@@ -501,7 +501,7 @@ namespace briveria.dict
 
 		private void makeContents(JObject grid, string keyword)
 		{
-			if (this.contentModels != null && this.contentModels.Count > 0 && grid != null && !String.IsNullOrWhiteSpace(keyword))
+			if (this.contentModels != null && grid != null && !String.IsNullOrWhiteSpace(keyword))
 			{
 				int gridId = Convert.ToInt32(grid[@"id"]);
 				String imageField = grid[@"imageField"].ToString();
