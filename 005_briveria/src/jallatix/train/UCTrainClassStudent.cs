@@ -211,7 +211,12 @@ namespace briveria.train
             this.flowLayoutPanelList.AutoScrollPosition = new Point(0, 0);
             if (oldControlCount > 0)
             {
+                Control[] oldControls = this.flowLayoutPanelList.Controls.Cast<Control>().ToArray();
                 this.flowLayoutPanelList.Controls.Clear();
+                foreach (Control oldControl in oldControls)
+                {
+                    oldControl.Dispose();
+                }
                 Utils.CollectGC();
             }
             int vCount = 0;
