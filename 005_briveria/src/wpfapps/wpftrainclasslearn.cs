@@ -538,6 +538,11 @@ namespace briveria.train
 
                     if (selectedTrainLesson != null && selectedTrainLesson.Id == trainLesson.Id)
                     {
+                        if (AppEnv.IsStudent() && AppEnv.LEARN_SHARING)
+                        {
+                            ShareLearnActionEnd();
+                        }
+
                         return;
                     }
 
@@ -1319,6 +1324,10 @@ namespace briveria.train
                     }
                     else if (tlc.ContentType == TrainLessonContentType.DatumDoc)
                     {
+                        if (AppEnv.IsStudent() && AppEnv.LEARN_SHARING)
+                        {
+                            ShareLearnActionEnd();
+                        }
                         ContentItem item = datumDocItems[tlc.ContentIndex];
 
                         if (item != null)
@@ -1355,6 +1364,10 @@ namespace briveria.train
                     }
                     else if (tlc.ContentType == TrainLessonContentType.FileDoc)
                     {
+                        if (AppEnv.IsStudent() && AppEnv.LEARN_SHARING)
+                        {
+                            ShareLearnActionEnd();
+                        }
                         ContentItem item = fileDocItems[tlc.ContentIndex];
 
                         if (item != null && !string.IsNullOrWhiteSpace(item.FileName))
