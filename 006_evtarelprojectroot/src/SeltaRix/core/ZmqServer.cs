@@ -86,7 +86,7 @@ namespace SelveRia
                                 //Problem: server's local endpoint = client's remote endpoint
                                 //Solution: from server's local endpoint
                                 pubEndPoint = session.LocalEndPoint;
-                                currSessions.Add(session.SocketCode, session);
+                                lock (currSessions) currSessions.Add(session.SocketCode, session);
                                 string info = "socketCode=" + session.SocketCode.ToString()
                                             + ",subEndPoint=" + session.RemoteEndPoint
                                             + ",pubRunning=" + pubRunning.ToString()
@@ -106,10 +106,13 @@ namespace SelveRia
                             {
                                 int code = e.Socket.GetHashCode();
                                 ZmqSession session = null;
-                                if (currSessions.ContainsKey(code))
+                                lock (currSessions)
                                 {
-                                    session = currSessions[code];
-                                    currSessions.Remove(code);
+                                    if (currSessions.TryGetValue(code, out session))
+                                        currSessions.Remove(code);
+                                }
+                                if (session != null)
+                                {
                                     //通知所有的客户端离线
                                     if (session != null && !string.IsNullOrWhiteSpace(session.User))
                                     {
@@ -296,6 +299,7 @@ namespace SelveRia
             if (currSessions.Count > 0)
             {
                 StringBuilder tmpSb = new StringBuilder();
+                lock (currSessions)
                 foreach (var session in currSessions.Values)
                 {
                     if (tmpSb.Length > 0)
@@ -311,6 +315,7 @@ namespace SelveRia
         }
         private ZmqSession getSessionByRemoteEndPoint(string remoteEndPoint)
         {
+            lock (currSessions)
             foreach (var session in currSessions.Values)
             {
                 if (session.RemoteEndPoint.StartsWith(remoteEndPoint)) return session;
