@@ -103,7 +103,7 @@ namespace CalveTia
                     Utils.RemoveIndicator(this.form, pb);
                 }, delegate(string msg)
                 {
-                    Utils.RemoveIndicator(this.form.ParentForm, pb);
+                    Utils.RemoveIndicator(this.form, pb);
                     MessageBox.Show("加载文库目录失败：" + msg, "提醒");
                 }, null);
             }
