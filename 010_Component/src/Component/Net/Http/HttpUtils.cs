@@ -497,7 +497,7 @@ namespace RaltaFen.Net.Http
             fileUrlEscape = HttpUtility.UrlEncode(fileUrlEscape, _encoding);//服务器端一次UrlDecode去掉加密请求本地时一次，如果不这样FILE_URL里面的“&”会分割掉
             _url = _downloadUrl.Replace(fileUrlField, fileUrlEscape);
             if (withTimeTicks)
-                _url += "?t=" + DateTime.Now.Ticks.ToString();
+                _url += (_url.Contains("?") ? "&" : "?") + "t=" + DateTime.Now.Ticks.ToString();
             _uri = new Uri(_host + _url);
             _web.DownloadFileCompleted += _web_DownloadFileCompleted;
             _web.DownloadFileAsync(_uri, _fileNamex);
