@@ -49,7 +49,7 @@ namespace RaltaFen.Security
             {
                 throw new FileNotFoundException("文件不存在", srcFile);
             }
-            bool samePath = string.Equals(Path.GetFullPath(srcFile), Path.GetFullPath(destFile), StringComparison.Ordinal);
+            bool samePath = string.Equals(Path.GetFullPath(srcFile), Path.GetFullPath(destFile), StringComparison.OrdinalIgnoreCase);
             string outFile = samePath ? destFile + ".tmp" : destFile;
             using (DES des = makeDES(key))
             {
