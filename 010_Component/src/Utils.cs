@@ -651,7 +651,10 @@ namespace RaltaFen
             {
                 var tempFile = GetEncryptFileName(fileName);
                 DESFile.EncryptFile(fileName, tempFile, FILE_KEY);
-                File.Delete(fileName);
+                if (tempFile != fileName)
+                {
+                    File.Delete(fileName);
+                }
 
                 newFile = tempFile;
             }
@@ -1002,7 +1005,7 @@ namespace RaltaFen
         /// <param name="binPath"></param>
         public static void ScServiceCreate(string serviceName, string binPath)
         {
-            ProcessStart("sc", "sc", " create " + QuoteArg(serviceName) + " binPath=" + QuoteArg(binPath) + " start=auto");
+            ProcessStart("sc", "sc", " create " + QuoteArg(serviceName) + " binPath= " + QuoteArg(binPath) + " start= auto");
         }
 
         /// <summary>
@@ -1216,14 +1219,15 @@ namespace RaltaFen
         /// <param name="stretch"></param>
         public static void SetPictureBoxImage(PictureBox pictureBox, string appCode, string fileName, bool stretch = true, bool isLocal = false)
         {
-            if (pictureBox.Image != null)
-            {
-                pictureBox.Image.Dispose();
-            }
             Bitmap hwImg = Utils.GetImage(appCode, fileName, pictureBox.Size.Width, pictureBox.Size.Height, stretch, isLocal);
             if (hwImg != null)
             {
+                var oldImg = pictureBox.Image;
                 pictureBox.Image = hwImg;
+                if (oldImg != null)
+                {
+                    oldImg.Dispose();
+                }
             }
         }
 
