@@ -33,6 +33,7 @@ namespace RaltaFen
 
         private Queue waitFlushTips = Queue.Synchronized(new Queue());
         private bool logging = false;
+        private Thread logThread;
 
         private int writeCnt;
         private int waitCnt;
@@ -52,6 +53,7 @@ namespace RaltaFen
             this.logging = true;
             Thread t = new Thread(new ThreadStart(this.doLogTask));
             t.IsBackground = true;
+            this.logThread = t;
             t.Start();
         }
 
@@ -64,7 +66,7 @@ namespace RaltaFen
 
         public void Close()
         {
-            while (waitFlushTips.Count > 0)
+            while (waitFlushTips.Count > 0 && this.logThread != null && this.logThread.IsAlive)
             {
                 System.Threading.Thread.Sleep(100);
             }
@@ -173,7 +175,7 @@ namespace RaltaFen
                                             }
                                         }
                                     }
-                                    if (this.logging)
+                                    if (!this.logging)
                                     {
                                         break;
                                     }
