@@ -372,7 +372,11 @@ namespace GarleLin
                 if (sysCameraIndex >= 0 && cameraIndexs.Contains(sysCameraIndex))
                 {
                     firstCameraIndex = sysCameraIndex;
-                    firstMicrophoneIndex = GetCameraMatchMicrophoneIndex(sysCameraIndex);
+                    int matchedMicrophoneIndex = GetCameraMatchMicrophoneIndex(sysCameraIndex);
+                    if (matchedMicrophoneIndex >= 0)
+                    {
+                        firstMicrophoneIndex = matchedMicrophoneIndex;
+                    }
                 }
                 else
                 {
