@@ -161,7 +161,7 @@ namespace briveria {
             this.txPass.SkinTxt.Font = new System.Drawing.Font("微软雅黑", 9.75F);
             this.txPass.SkinTxt.Location = new System.Drawing.Point(5, 5);
             this.txPass.SkinTxt.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.txPass.SkinTxt.Multiline = true;
+            this.txPass.SkinTxt.Multiline = false;
             this.txPass.SkinTxt.Name = "BaseText";
             this.txPass.SkinTxt.PasswordChar = '*';
             this.txPass.SkinTxt.Size = new System.Drawing.Size(210, 28);

@@ -225,7 +225,7 @@ namespace briveria.user {
             this.txPass1.SkinTxt.Font = new System.Drawing.Font("微软雅黑", 9.75F);
             this.txPass1.SkinTxt.Location = new System.Drawing.Point(7, 6);
             this.txPass1.SkinTxt.Margin = new System.Windows.Forms.Padding(4);
-            this.txPass1.SkinTxt.Multiline = true;
+            this.txPass1.SkinTxt.Multiline = false;
             this.txPass1.SkinTxt.Name = "BaseText";
             this.txPass1.SkinTxt.PasswordChar = '●';
             this.txPass1.SkinTxt.Size = new System.Drawing.Size(233, 23);
@@ -266,7 +266,7 @@ namespace briveria.user {
             this.txPass.SkinTxt.Font = new System.Drawing.Font("微软雅黑", 9.75F);
             this.txPass.SkinTxt.Location = new System.Drawing.Point(7, 6);
             this.txPass.SkinTxt.Margin = new System.Windows.Forms.Padding(4);
-            this.txPass.SkinTxt.Multiline = true;
+            this.txPass.SkinTxt.Multiline = false;
             this.txPass.SkinTxt.Name = "BaseText";
             this.txPass.SkinTxt.PasswordChar = '●';
             this.txPass.SkinTxt.Size = new System.Drawing.Size(233, 23);
@@ -307,7 +307,7 @@ namespace briveria.user {
             this.txPass0.SkinTxt.Font = new System.Drawing.Font("微软雅黑", 9.75F);
             this.txPass0.SkinTxt.Location = new System.Drawing.Point(7, 6);
             this.txPass0.SkinTxt.Margin = new System.Windows.Forms.Padding(4);
-            this.txPass0.SkinTxt.Multiline = true;
+            this.txPass0.SkinTxt.Multiline = false;
             this.txPass0.SkinTxt.Name = "BaseText";
             this.txPass0.SkinTxt.PasswordChar = '●';
             this.txPass0.SkinTxt.Size = new System.Drawing.Size(233, 23);
