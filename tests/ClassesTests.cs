@@ -120,6 +120,7 @@ namespace Program.Tests
             Assert.Equal("报名", btnJoin.Text);
             ui.Post(host, list.Controls[0], "btnJoin_Click");
             ui.Expect(() => btnJoin.Text == "取消报名");
+            Assert.Equal("未缴费", ((Label)UiDriver.Field(list.Controls[0], "lblStatus")).Text);
             ui.Post(host, list.Controls[0], "btnJoin_Click");
             ui.Expect(() => btnJoin.Text == "报名");
 
@@ -138,6 +139,7 @@ namespace Program.Tests
             ui.Post(host, paid, "btnJoin_Click");
             ui.Run(pass("card123"));
             ui.Expect(() => !btnJoin.Visible); // 已缴费的收费班不能自己取消
+            Assert.Equal("已缴费", ((Label)UiDriver.Field(paid, "lblStatus")).Text);
             Assert.True((int)((JObject)UiDriver.Field(paid, "trainClass"))["myStudentId"] > 0);
             host.Close();
         }

@@ -243,6 +243,22 @@ namespace Program.Tests
             return ui.Run(() => form.Enabled);
         }
 
+        //上课学习模块里选中的课次（没选时为空串）
+        public string LearnLesson()
+        {
+            return ui.Run(() =>
+            {
+                TrainClassLesson lesson = (TrainClassLesson)UiThread.Field(UiThread.Field(form, "currentModule"), "selectedTrainLesson");
+                return lesson == null ? "" : lesson.Description;
+            });
+        }
+
+        //上课学习模块里选中的学习模式
+        public string LearnMode()
+        {
+            return ui.Run(() => ((UCRadioButtonList)UiThread.Field(UiThread.Field(form, "currentModule"), "rbtnsLearnMode")).GetCheckedValue());
+        }
+
         public int CameraIndex()
         {
             return OMCS.Passive.MultimediaManagerFactory.GetSingleton().CameraDeviceIndex;
@@ -333,7 +349,7 @@ namespace Program.Tests
             }
             Logger log = Logger.GetInstance(Logger.Level.DEBUG, "hw");
 
-            // 老师主机的缓存：安装时登录过（用户、菜单），培训班数据同步过（一个班一个课次）
+            // 老师主机的缓存：安装时登录过（用户、菜单），培训班数据同步过（学校班、免费班，各一个课次）
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "out", "db")))
             {
@@ -357,6 +373,8 @@ namespace Program.Tests
             RaltaFen.Data.SqlHelper train = CacheUtils.GetSqlHelper("TrainData");
             train.ExecuteNonQuery("insert or replace into TrainClass(id,name,typeId,typeName,teacherId) values(1,'软笔楷书基础班',1,'学校现场课',1)", null);
             train.ExecuteNonQuery("insert or replace into TrainClassLesson(id,classId,lessonOrder,description) values(1,1,1,'基本笔画：横')", null);
+            train.ExecuteNonQuery("insert or replace into TrainClass(id,name,typeId,typeName,teacherId) values(2,'硬笔免费体验课',3,'免费在线课',1)", null);
+            train.ExecuteNonQuery("insert or replace into TrainClassLesson(id,classId,lessonOrder,description) values(2,2,1,'基本笔画：点')", null);
 
             // Zmq 服务端（NortaRen）先于客户端运行
             zmqServer = new ZmqServer(log, ZmqTests.UiForm(), false, false);
@@ -509,6 +527,15 @@ namespace Program.Tests
                 FormChat chat = c.Teacher.Run(() => ((Dictionary<string, FormChat>)UiThread.Field(classroom, "formChats"))["S001_0"]);
                 Assert.True(UiThread.WaitFor(() => c.Teacher.Run(() => ((Label)UiThread.Field(chat, "lblTips")).Text == "摄像头已连接")));
                 Assert.Equal("录像【S001_0】", c.Teacher.Run(() => chat.Text));
+
+                // 双击学生席位：直接打开与该席位的视频窗口
+                c.Teacher.Run(() => chat.Close());
+                c.Teacher.Run(() => UiThread.Call(classroom, "lvUser_DoubleClick", classroom, EventArgs.Empty));
+                Assert.True(UiThread.WaitFor(() => c.Teacher.Run(() =>
+                {
+                    FormChat opened;
+                    return ((Dictionary<string, FormChat>)UiThread.Field(classroom, "formChats")).TryGetValue("S001_0", out opened) && opened != chat && opened.Visible;
+                })), "no video chat on double click: " + string.Join(" | ", c.Teacher.Messages));
             }
             finally
             {
@@ -553,6 +580,15 @@ namespace Program.Tests
                 Assert.True(AppEnv.LEARN_SHARING);
                 Assert.True(UiThread.WaitFor(() => c.Student.CurrentModule() == "briveria.train.UCTrainClassLearn"), "student lesson screen not opened");
                 Assert.False(c.Student.MainEnabled());
+
+                // 老师选免费班、选课次（这个课次没有要下载的图片），再换学习模式：学生端一步步跟着
+                UCBase learn = c.Teacher.Run(() => (UCBase)UiThread.Field(c.Main, "currentModule"));
+                c.Teacher.Run(() => ((ListView)UiThread.Field(learn, "lvTrainClass")).Items.Cast<ListViewItem>().First(i => ((TrainClass)i.Tag).Id == 2).Selected = true);
+                Assert.True(UiThread.WaitFor(() => c.Teacher.Run(() => ((ListView)UiThread.Field(learn, "lvTrainLesson")).Items.Count > 0)));
+                c.Teacher.Run(() => ((ListView)UiThread.Field(learn, "lvTrainLesson")).Items[0].Selected = true);
+                Assert.True(UiThread.WaitFor(() => c.Student.LearnLesson() == "基本笔画：点"), "student does not follow the lesson");
+                c.Teacher.Run(() => ((UCRadioButtonList)UiThread.Field(learn, "rbtnsLearnMode")).SetCheckedValue("student"));
+                Assert.True(UiThread.WaitFor(() => c.Student.LearnMode() == "student"), "student does not follow the learn mode");
             }
             finally
             {

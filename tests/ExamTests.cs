@@ -1,8 +1,11 @@
 using System;
+using System.Collections;
+using System.Collections.Specialized;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using briveria;
@@ -167,18 +170,7 @@ namespace Program.Tests
             Assert.True(UiThread.WaitFor(() => Get<Control>(exam, "btnSelectPlan").Visible), "signin/signout states not loaded");
             Assert.True(UiThread.WaitFor(() => c.Student.CurrentModule() == "briveria.exam.UCExamManagerCS"), "student exam screen not opened");
 
-            c.Teacher.OnDialog = f =>
-            {
-                ListView lvPlan = f is FormSelectExamPlan ? (ListView)UiThread.Field(f, "lvPlan") : null;
-                if (lvPlan == null || lvPlan.Items.Count == 0)
-                {
-                    return false;
-                }
-                lvPlan.Items.Cast<ListViewItem>().First(i => (int)((JObject)i.Tag)["id"] == 1).Selected = true;
-                UiThread.Call(f, "btnOk_Click", f, EventArgs.Empty);
-                return true;
-            };
-            Click(exam, "btnSelectPlan_Click");
+            SelectPlan(exam, 1);
             // 人脸加载完：开始处理签退、资料和文件队列
             Assert.True(UiThread.WaitFor(() => Get<object>(exam, "examResultTimer") != null), "exam plan not loaded");
             if (Get<Control>(exam, "btnSelectSubject").Visible)
@@ -188,6 +180,25 @@ namespace Program.Tests
             Assert.True(UiThread.WaitFor(() => Get<Control>(exam, "btnSignin").Visible), "no subject");
             Assert.Equal("理论考试，共2题", Get<Control>(exam, "txSubjectDescription").Text);
             return exam;
+        }
+
+        /// <summary>
+        /// 点“选择考试安排”，在 FormSelectExamPlan 里选 planId 这一场
+        /// </summary>
+        private void SelectPlan(UCBase exam, int planId)
+        {
+            c.Teacher.OnDialog = f =>
+            {
+                ListView lvPlan = f is FormSelectExamPlan ? (ListView)UiThread.Field(f, "lvPlan") : null;
+                if (lvPlan == null || lvPlan.Items.Count == 0)
+                {
+                    return false;
+                }
+                lvPlan.Items.Cast<ListViewItem>().First(i => (int)((JObject)i.Tag)["id"] == planId).Selected = true;
+                UiThread.Call(f, "btnOk_Click", f, EventArgs.Empty);
+                return true;
+            };
+            Click(exam, "btnSelectPlan_Click");
         }
 
         /// <summary>
@@ -269,6 +280,18 @@ namespace Program.Tests
 
             Click(exam, "btnExamEnd_Click");
             Assert.Equal("已结束", Get<Control>(exam, "lblExamStateName").Text);
+
+            // 结束后选下一场（书写考试），报名的人没有人脸照片：它从待签到开始，人员加载完成后队列照常处理
+            using (WebClient wc = new WebClient())
+            {
+                wc.UploadValues(c.Server.Host + "/hw/examResultService/set.action", new NameValueCollection { { "id", "3" }, { "userFace", "" } });
+            }
+            Assert.True(UiThread.WaitFor(() => new[] { "examResultSignoutQueue", "examResultDatumQueue", "examResultDatumFileQueue" }.All(q => Get<Queue>(exam, q).Count == 0)));
+            Func<int> loaded = () => c.Teacher.Run(() => c.Teacher.Messages.Count(m => m.StartsWith("考试信息及人员人脸加载完成")));
+            int loadedBefore = loaded();
+            SelectPlan(exam, 2);
+            Assert.True(UiThread.WaitFor(() => loaded() == loadedBefore + 1), "exam plan 2 not loaded");
+            Assert.Equal("待签到", Get<Control>(exam, "lblExamStateName").Text);
         }
 
         [Fact]

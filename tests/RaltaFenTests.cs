@@ -137,6 +137,12 @@ namespace Program.Tests
             string decrypted = Utils.DecryptFile(appCode, file);
             Assert.Equal(original, File.ReadAllBytes(decrypted));
 
+            // 没有扩展名的文件：加密后的文件名就是原文件名，加密的内容留在那里
+            string plain = Path.Combine(dir, "lesson2");
+            File.WriteAllBytes(plain, original);
+            Assert.Equal(plain, Utils.EncryptFile(plain));
+            Assert.Equal(original, File.ReadAllBytes(Utils.DecryptFile(appCode, plain)));
+
             string wrong = Path.Combine(dir, "wrong.png");
             Assert.ThrowsAny<CryptographicException>(() => DESFile.DecryptFile(encrypted, wrong, "another key"));
             Assert.False(File.Exists(wrong));
