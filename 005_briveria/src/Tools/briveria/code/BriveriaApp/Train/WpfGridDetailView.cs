@@ -161,7 +161,7 @@ namespace briveria.train
 
         public bool SetSelectedTbtn(ToggleButton tbtn)
         {
-            bool sameToPrevious = true;
+            bool changed = true;
 
             if (tbtn == null)
             {
@@ -179,7 +179,7 @@ namespace briveria.train
                 {
                     if (_selectedTbtn.Name.Equals(tbtn.Name))
                     {
-                        sameToPrevious = false;
+                        changed = false;
                     }
                     else
                     {
@@ -198,7 +198,7 @@ namespace briveria.train
                     _selectedContent = (TrainLessonContent)tbtn.Tag;
                 }
             }
-            return sameToPrevious;
+            return changed;
         }
         #endregion
 

@@ -69,7 +69,7 @@ namespace briveria.train
 
         public void SetSelectedTbtn(ToggleButton tbtn)
         {
-            bool sameToPrevious = true;
+            bool changed = true;
             if (tbtn == null)
             {
                 if (_selectedTbtn != null)
@@ -86,7 +86,7 @@ namespace briveria.train
                 {
                     if (this._selectedTbtn.Name.Equals(tbtn.Name))
                     {
-                        sameToPrevious = false;
+                        changed = false;
                     }
                     else
                     {
@@ -100,7 +100,7 @@ namespace briveria.train
                 _selectedTbtn = tbtn;
             }
 
-            if (sameToPrevious)
+            if (changed)
             {
                 if (SelectedItemChanged != null && _self != null)
                 {

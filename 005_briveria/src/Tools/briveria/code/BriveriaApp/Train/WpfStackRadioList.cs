@@ -90,13 +90,13 @@ namespace briveria.train
         }
         private void doSelect(RadioButton rbtn)
         {
-            bool sameToPrevious = true;
+            bool changed = true;
             //unselecth
             if (_selectedRbtn != null)
             {
                 if (_selectedRbtn.Tag.ToString().Equals(rbtn.Tag.ToString()))
                 {
-                    sameToPrevious = false;
+                    changed = false;
                 }
                 else
                 {
@@ -110,7 +110,7 @@ namespace briveria.train
             }
             _selectedRbtn = rbtn;
             this._checkedValue = rbtn.Tag.ToString();
-            if (sameToPrevious)
+            if (changed)
             {
                 if (CheckedChanged != null && _self != null)
                 {
