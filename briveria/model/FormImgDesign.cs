@@ -70,8 +70,8 @@ namespace briveria.model
                     this.numWidth.Value = Convert.ToDecimal(this.img["width"]);
                     this.numHeight.Value = Convert.ToDecimal(this.img["height"]);
                     this.numAngle.Value = Convert.ToDecimal(this.img["angle"]);
-                    int num = Convert.ToInt32(this.img["keepAspectRatio"]);
-                    if (num == 1)
+                    int keepAspectRatio = Convert.ToInt32(this.img["keepAspectRatio"]);
+                    if (keepAspectRatio == 1)
                     {
                         this.cbxKeepAspectRatio.Checked = true;
                     }
@@ -96,76 +96,76 @@ namespace briveria.model
         {
             try
             {
-                string text = this.numX.Text;
-                if (string.IsNullOrWhiteSpace(text))
+                string xText = this.numX.Text;
+                if (string.IsNullOrWhiteSpace(xText))
                 {
                     MessageBox.Show("位置【左】不能为空", "提示");
                     this.numX.Focus();
                     return;
                 }
-                string text2 = this.numY.Text;
-                if (string.IsNullOrWhiteSpace(text2))
+                string yText = this.numY.Text;
+                if (string.IsNullOrWhiteSpace(yText))
                 {
                     MessageBox.Show("位置【上】不能为空", "提示");
                     this.numY.Focus();
                     return;
                 }
-                string text3 = this.numZ.Text;
-                if (string.IsNullOrWhiteSpace(text3))
+                string zText = this.numZ.Text;
+                if (string.IsNullOrWhiteSpace(zText))
                 {
                     MessageBox.Show("位置【深】不能为空", "提示");
                     this.numZ.Focus();
                     return;
                 }
-                string text4 = this.numWidth.Text;
-                if (string.IsNullOrWhiteSpace(text4))
+                string widthText = this.numWidth.Text;
+                if (string.IsNullOrWhiteSpace(widthText))
                 {
                     MessageBox.Show("大小【宽】不能为空", "提示");
                     this.numWidth.Focus();
                     return;
                 }
-                string text5 = this.numHeight.Text;
-                if (string.IsNullOrWhiteSpace(text5))
+                string heightText = this.numHeight.Text;
+                if (string.IsNullOrWhiteSpace(heightText))
                 {
                     MessageBox.Show("大小【高】不能为空", "提示");
                     this.numHeight.Focus();
                     return;
                 }
-                string text6 = this.numAngle.Text;
-                if (string.IsNullOrWhiteSpace(text6))
+                string angleText = this.numAngle.Text;
+                if (string.IsNullOrWhiteSpace(angleText))
                 {
                     MessageBox.Show("角度不能为空", "提示");
                     this.numAngle.Focus();
                     return;
                 }
-                int num = this.cbxKeepAspectRatio.Checked ? 1 : 0;
-                int num2 = 0;
+                int keepAspectRatio = this.cbxKeepAspectRatio.Checked ? 1 : 0;
+                int imgId = 0;
                 if (this.img == null)
                 {
                     this.img = new JObject();
-                    this.img.Add("id", num2);
+                    this.img.Add("id", imgId);
                     this.img.Add("designId", this.designId);
                     this.img.Add("gridId", this.gridId);
-                    this.img.Add("x", Convert.ToInt32(text));
-                    this.img.Add("y", Convert.ToInt32(text2));
-                    this.img.Add("z", Convert.ToInt32(text3));
-                    this.img.Add("width", Convert.ToInt32(text4));
-                    this.img.Add("height", Convert.ToInt32(text5));
-                    this.img.Add("angle", Convert.ToInt32(text6));
-                    this.img.Add("keepAspectRatio", num);
+                    this.img.Add("x", Convert.ToInt32(xText));
+                    this.img.Add("y", Convert.ToInt32(yText));
+                    this.img.Add("z", Convert.ToInt32(zText));
+                    this.img.Add("width", Convert.ToInt32(widthText));
+                    this.img.Add("height", Convert.ToInt32(heightText));
+                    this.img.Add("angle", Convert.ToInt32(angleText));
+                    this.img.Add("keepAspectRatio", keepAspectRatio);
                     this.img.Add("categoryId", 0);
                     this.img.Add("materialId", 0);
                 }
                 else
                 {
-                    num2 = Convert.ToInt32(this.img["id"]);
-                    this.img["x"] = Convert.ToInt32(text);
-                    this.img["y"] = Convert.ToInt32(text2);
-                    this.img["z"] = Convert.ToInt32(text3);
-                    this.img["width"] = Convert.ToInt32(text4);
-                    this.img["height"] = Convert.ToInt32(text5);
-                    this.img["angle"] = Convert.ToInt32(text6);
-                    this.img["keepAspectRatio"] = num;
+                    imgId = Convert.ToInt32(this.img["id"]);
+                    this.img["x"] = Convert.ToInt32(xText);
+                    this.img["y"] = Convert.ToInt32(yText);
+                    this.img["z"] = Convert.ToInt32(zText);
+                    this.img["width"] = Convert.ToInt32(widthText);
+                    this.img["height"] = Convert.ToInt32(heightText);
+                    this.img["angle"] = Convert.ToInt32(angleText);
+                    this.img["keepAspectRatio"] = keepAspectRatio;
                 }
                 base.DialogResult = DialogResult.OK;
                 base.Close();

@@ -31,31 +31,31 @@ namespace briveria.train
 				{
 					if (this.moduleInfo.Action.Equals("train_look"))
 					{
-						string text = this.trainClassSignin["studentName"].ToString();
-						this.lblTitle.Text = text;
+						string studentName = this.trainClassSignin["studentName"].ToString();
+						this.lblTitle.Text = studentName;
 						this.lblTips.Visible = false;
 					}
 					else
 					{
-						string text2 = this.trainClassSignin["lessonOrder"].ToString();
-						string text3 = this.trainClassSignin["lessonStateName"].ToString();
-						this.lblTitle.Text = "课次" + text2 + "（" + text3 + "）";
-						string text4 = this.trainClassSignin["beginTime"].ToString();
-						string text5 = this.trainClassSignin["endTime"].ToString();
-						if (!string.IsNullOrWhiteSpace(text4) && !string.IsNullOrWhiteSpace(text5))
+						string lessonOrder = this.trainClassSignin["lessonOrder"].ToString();
+						string lessonStateName = this.trainClassSignin["lessonStateName"].ToString();
+						this.lblTitle.Text = "课次" + lessonOrder + "（" + lessonStateName + "）";
+						string beginTime = this.trainClassSignin["beginTime"].ToString();
+						string endTime = this.trainClassSignin["endTime"].ToString();
+						if (!string.IsNullOrWhiteSpace(beginTime) && !string.IsNullOrWhiteSpace(endTime))
 						{
-							this.lblTips.Text = text4 + "～" + text5.Substring(11);
+							this.lblTips.Text = beginTime + "～" + endTime.Substring(11);
 						}
 						else
 						{
 							this.lblTips.Text = "不限时";
 						}
 					}
-					string text6 = this.trainClassSignin["stateName"].ToString();
-					int num = (int)this.trainClassSignin["canSignin"];
-					if (string.IsNullOrWhiteSpace(text6))
+					string signinStateName = this.trainClassSignin["stateName"].ToString();
+					int canSignin = (int)this.trainClassSignin["canSignin"];
+					if (string.IsNullOrWhiteSpace(signinStateName))
 					{
-						if (num > 0)
+						if (canSignin > 0)
 						{
 							this.lblStatus.Text = "";
 						}
@@ -66,27 +66,27 @@ namespace briveria.train
 					}
 					else
 					{
-						this.lblStatus.Text = text6;
-						if (text6.Equals("出席"))
+						this.lblStatus.Text = signinStateName;
+						if (signinStateName.Equals("出席"))
 						{
 							this.BackColor = System.Drawing.Color.PaleGreen;
 						}
 						else
 						{
-							if (text6.Equals("请假"))
+							if (signinStateName.Equals("请假"))
 							{
 								this.BackColor = System.Drawing.Color.CornflowerBlue;
 							}
 							else
 							{
-								if (text6.Equals("旷课"))
+								if (signinStateName.Equals("旷课"))
 								{
 									this.BackColor = System.Drawing.Color.Plum;
 								}
 							}
 						}
 					}
-					if (num > 0)
+					if (canSignin > 0)
 					{
 						this.btnSignin1.Visible = true;
 						this.btnSignin2.Visible = true;
@@ -109,14 +109,14 @@ namespace briveria.train
 		{
 			try
 			{
-				string text;
+				string tips;
 				if (this.moduleInfo.Action.Equals("train_look"))
 				{
-					string text2 = this.trainClassSignin["studentName"].ToString();
-					text = string.Concat(new string[]
+					string studentName = this.trainClassSignin["studentName"].ToString();
+					tips = string.Concat(new string[]
 					{
 						"确认【",
-						text2,
+						studentName,
 						"】",
 						stateName,
 						"吗？"
@@ -124,9 +124,9 @@ namespace briveria.train
 				}
 				else
 				{
-					text = "你确定要" + stateName + "吗？";
+					tips = "你确定要" + stateName + "吗？";
 				}
-				if (System.Windows.Forms.MessageBox.Show(text, "确认", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
+				if (System.Windows.Forms.MessageBox.Show(tips, "确认", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
 				{
 					string url = "/hw/trainClassSigninService/set.action";
 					NameValueCollection nameValueCollection = new NameValueCollection();

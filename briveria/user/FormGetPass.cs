@@ -115,8 +115,7 @@ namespace briveria.user
                 AppHttp.Post(this, tips, url, nv, delegate(string data)
                 {
                     
-                    string senddd =  data;
-                    int hasRet = Convert.ToInt32(senddd);
+                    int hasRet = Convert.ToInt32(data);
 
                     if (hasRet > 0)
                     {
