@@ -13,7 +13,7 @@ namespace Program.Tests
 {
     /// <summary>
     /// 作品（UCGradeCalligraphy + FormGradeCalligraphy/FormGradeFileInfo）与评级（FormGradeScore）：老师主机的界面，
-    /// 按 DESIGN.md 在许可检查之后直接建模块界面来驱动
+    /// 在许可检查之后直接建模块界面来驱动
     /// </summary>
     [Collection("HwCache")]
     public class GradeTests : IClassFixture<ServerFixture>, IDisposable
