@@ -21,7 +21,7 @@ namespace GarleLin
 
         string seatNum = "M001";
         string serverHost = "127.0.0.1";
-        int serverPort = 18702;
+        int serverPort = PrileTro.Const.SERVER_PORT_OMCS;
 
         string cameraPrefer = OmcsPrefer.Fix.ToString();
 

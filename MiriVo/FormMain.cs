@@ -395,7 +395,7 @@ namespace MiriVo
             AppEnv.SERVER_IP = serverHost; // 老师机IP
             AppEnv.SEAT_NUM = seatNum; // 获取学生机编号
 
-            AppEnv.SERVER_HOST = "http://" + serverHost + ":" + 18701.ToString();
+            AppEnv.SERVER_HOST = "http://" + serverHost + ":" + Const.SERVER_PORT_HTTP.ToString();
 
             CacheUtils.GetDBFile(this, "UserModule", "用户模块",
             (string data) =>

@@ -152,7 +152,7 @@ namespace PrileTro
                     if (IsStudent())
                     {
                         SERVER_IP = serverHost;
-                        serverHost = "http://" + serverHost + ":" + 18701.ToString();
+                        serverHost = "http://" + serverHost + ":" + Const.SERVER_PORT_HTTP.ToString();
                     } else
                     {
                         SERVER_IP = Utils.GetLocalIPv4Address().ToString();

@@ -338,11 +338,11 @@ namespace briveria
             String coursewareDir = RaltaFen.Utils.GetAppCustomPath("hw", "Coursewares");
             if (AppEnv.IsStudent())
             {
-                omcsHelper.Open(AppEnv.SERVER_IP, 18702, clientUser, coursewareDir);
+                omcsHelper.Open(AppEnv.SERVER_IP, Const.SERVER_PORT_OMCS, clientUser, coursewareDir);
             }
             else
             {
-                omcsHelper.OpenAll(AppEnv.SERVER_IP, 18702, clientUser, coursewareDir);
+                omcsHelper.OpenAll(AppEnv.SERVER_IP, Const.SERVER_PORT_OMCS, clientUser, coursewareDir);
             }
         }
 

@@ -36,7 +36,7 @@ namespace briveria {
 		private void toggleAppEnv() {
 			if (rbStudent.Checked) {
 				AppEnv.APP_TYPE_CODE = "S";
-				AppEnv.SERVER_HOST = "http://" + txHost.Text + ":" + 18701;
+				AppEnv.SERVER_HOST = "http://" + txHost.Text + ":" + Const.SERVER_PORT_HTTP;
 			} else {
 				string serverHost = Utils.RegistryGetString("Software\\WOW6432Node\\selsavio", "ServerHost", "");
 				if (string.IsNullOrWhiteSpace(serverHost)) {
