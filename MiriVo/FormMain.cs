@@ -308,8 +308,8 @@ namespace MiriVo
                 {
                     if (myCanOmcs == 1)
                     {
-                        string _omcsUser = ((object)json["omcsUser"]).ToString();
-                        string _omcsPass = ((object)json["omcsPass"]).ToString();
+                        string _omcsUser = json["omcsUser"].ToString();
+                        string _omcsPass = json["omcsPass"].ToString();
                         if (!string.IsNullOrWhiteSpace(_omcsUser) && !string.IsNullOrWhiteSpace(_omcsPass))
                         {
                             myOmcsUser = Utils.ToBase64R(_omcsUser);
@@ -319,8 +319,8 @@ namespace MiriVo
 
                     if (myChatEngineType == 1)
                     {
-                        string _chatUser = ((object)json["chatEngineUser"]).ToString();
-                        string _chatPass = ((object)json["chatEnginePass"]).ToString();
+                        string _chatUser = json["chatEngineUser"].ToString();
+                        string _chatPass = json["chatEnginePass"].ToString();
                         if (!string.IsNullOrWhiteSpace(_chatUser) && !string.IsNullOrWhiteSpace(_chatPass))
                         {
                             chatUser = Utils.ToBase64R(_chatUser);

@@ -344,7 +344,7 @@ namespace briveria
                 formChat.recordDuration = 0;
                 formChat.onUploadComplete = FormChat_OnUploadComplete;
                 this.formChats.Add(this.chatUser, formChat);
-                AppUtils.Show((FormBase)(object)this.ParentForm, formChat, false);
+                AppUtils.Show((FormBase)this.ParentForm, formChat, false);
             }
         }
 

@@ -79,7 +79,7 @@ namespace briveria.article
 
                 if (this.splitContainer.Visible)
                 {
-                    contentLoader = new ContentLoader((FormBase)(object)this.ParentForm, "文库内容", imageListArticle, null);
+                    contentLoader = new ContentLoader((FormBase)this.ParentForm, "文库内容", imageListArticle, null);
                     pb = Utils.AddIndicator(this.ParentForm);
                     AsyncTaskTreeArticle task = new AsyncTaskTreeArticle(this.ParentForm, rootCategoryIds);
                     task.DoTask((data) =>
@@ -238,14 +238,14 @@ namespace briveria.article
                                 FormArticleImage fm = new FormArticleImage();
                                 fm.article = article;
                                 fm.pathName = pathName;
-                                AppUtils.ShowDialog((FormBase)(object)this.ParentForm, fm);
+                                AppUtils.ShowDialog((FormBase)this.ParentForm, fm);
                             }
                             else if (article.TypeName.Equals("视频"))
                             {
                                 FormArticleVideo fm = new FormArticleVideo();
                                 fm.article = article;
                                 fm.pathName = pathName;
-                                AppUtils.ShowDialog((FormBase)(object)this.ParentForm, fm);
+                                AppUtils.ShowDialog((FormBase)this.ParentForm, fm);
                             }
                             else
                             {
@@ -267,7 +267,7 @@ namespace briveria.article
                             FormArticleText fm = new FormArticleText();
                             fm.article = article;
                             fm.pathName = pathName;
-                            AppUtils.ShowDialog((FormBase)(object)this.ParentForm, fm);
+                            AppUtils.ShowDialog((FormBase)this.ParentForm, fm);
                         }
                     }
                 }

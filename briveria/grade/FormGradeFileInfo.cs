@@ -52,11 +52,11 @@ namespace briveria.grade
 
                 if (this.gradeCalligraphyFile != null)
                 {
-                    txTitle.Text = ((object)this.gradeCalligraphyFile["title"]).ToString();
-                    txDescription.Text = ((object)this.gradeCalligraphyFile["description"]).ToString();
-                    txComment.Text = ((object)this.gradeCalligraphyFile["comment"]).ToString();
-                    patternId = ((object)this.gradeCalligraphyFile["gradePatternId"]).ToString();
-                    fontId = ((object)this.gradeCalligraphyFile["gradeFontId"]).ToString();
+                    txTitle.Text = this.gradeCalligraphyFile["title"].ToString();
+                    txDescription.Text = this.gradeCalligraphyFile["description"].ToString();
+                    txComment.Text = this.gradeCalligraphyFile["comment"].ToString();
+                    patternId = this.gradeCalligraphyFile["gradePatternId"].ToString();
+                    fontId = this.gradeCalligraphyFile["gradeFontId"].ToString();
                     this.Text = "修改文件信息";
                 }
                 else
@@ -122,7 +122,7 @@ namespace briveria.grade
                 String url = "/hw/gradeCalligraphyFileService/set.action";
                 NameValueCollection data = new NameValueCollection
                 {
-                    { "id", (this.gradeCalligraphyFile != null) ? ((object)this.gradeCalligraphyFile["id"]).ToString() : "0" },
+                    { "id", (this.gradeCalligraphyFile != null) ? this.gradeCalligraphyFile["id"].ToString() : "0" },
                     { "calligraphyId", this.calligraphyId },
                     { "gradePatternId", gradePatternId },
                     { "gradePatternName", gradePatternName },

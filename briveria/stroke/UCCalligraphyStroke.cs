@@ -57,7 +57,7 @@ namespace briveria.stroke
                 {
                     lvChild.MultiSelect = true;
                 }
-                contentLoader = new ContentLoader((FormBase)(object)ParentForm, cacheName + "笔画", imageChild, null); // 初始化内容下载程序
+                contentLoader = new ContentLoader((FormBase)ParentForm, cacheName + "笔画", imageChild, null); // 初始化内容下载程序
                 if (!string.IsNullOrWhiteSpace(keyword))
                 {
                     this.splitContainerMain.Panel1Collapsed = true;
@@ -388,7 +388,7 @@ namespace briveria.stroke
                         FormArticleImage fai = new FormArticleImage();
                         fai.article = article;
                         fai.pathName = pathName;
-                        AppUtils.ShowDialog((FormBase)(object)this.ParentForm, fai);
+                        AppUtils.ShowDialog((FormBase)this.ParentForm, fai);
                     }, msg =>
                     {
                     });
@@ -398,7 +398,7 @@ namespace briveria.stroke
                 fat.article = article;
                 fat.pathName = stroke.Keyword;
 
-                AppUtils.ShowDialog((FormBase)(object)this.ParentForm, fat);
+                AppUtils.ShowDialog((FormBase)this.ParentForm, fat);
             }
         }
 

@@ -203,7 +203,7 @@ namespace briveria.train
                     FormSelectLesson fsl = new FormSelectLesson();
                     fsl.classId = Convert.ToInt32(classId);
                     
-                    if (AppUtils.ShowDialog((FormBase)(object)this.ParentForm, fsl) == DialogResult.OK)
+                    if (AppUtils.ShowDialog((FormBase)this.ParentForm, fsl) == DialogResult.OK)
                     {
                         string className = jsonTrainClass["name"].ToString();
                         string lessonId = fsl.lessonId.ToString();
@@ -486,7 +486,7 @@ namespace briveria.train
 
                         if (!string.IsNullOrWhiteSpace(fileName) && !string.IsNullOrWhiteSpace(lastModifiedStr))
                         {
-                            FormUtils.ShowImage((FormBase)(object)this.ParentForm, "查看作业图片", fileName, lastModifiedStr, true, (UCTrainClassLearnBase)null);
+                            FormUtils.ShowImage((FormBase)this.ParentForm, "查看作业图片", fileName, lastModifiedStr, true, (UCTrainClassLearnBase)null);
                         }
 
                     }//end if
