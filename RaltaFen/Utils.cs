@@ -16,7 +16,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using ds = System.Diagnostics;
 
 namespace RaltaFen
 {
@@ -927,14 +926,14 @@ namespace RaltaFen
         }
         #endregion
 
-        #region ds.Process
+        #region Process
         /// <summary>
         /// 结束指定进程
         /// </summary>
         /// <param name="processName"></param>
         public static void ProcessKill(string processName)
         {
-            var processArr = ds.Process.GetProcessesByName(processName);
+            var processArr = Process.GetProcessesByName(processName);
             if (processArr != null && processArr.Length > 0)
             {
                 foreach (var _process in processArr)
@@ -956,7 +955,7 @@ namespace RaltaFen
         /// <param name="runAsAdmin"></param>
         /// <param name="killBeforeRun"></param>
         /// <returns></returns>
-        public static ds.Process ProcessStart(string processName, string exeFileName, string args = "", string workingDir = "", bool useShellExec = false, bool createNoWindow = true, bool runAsAdmin = false, bool killBeforeRun = false)
+        public static Process ProcessStart(string processName, string exeFileName, string args = "", string workingDir = "", bool useShellExec = false, bool createNoWindow = true, bool runAsAdmin = false, bool killBeforeRun = false)
         {
             if (killBeforeRun && !string.IsNullOrWhiteSpace(processName))
             {
@@ -985,7 +984,7 @@ namespace RaltaFen
             {
                 startInfo.Verb = "runas"; //管理员
             }
-            return ds.Process.Start(startInfo);
+            return Process.Start(startInfo);
         }
 
         /// <summary>

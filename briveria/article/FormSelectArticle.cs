@@ -5,12 +5,6 @@ using CCWin;
 using RaltaFen;
 using PrileTro.Entity;
 
-using IInt32 = System.Int32;
-using IBool = System.Boolean;
-using IDouble = System.Double;
-using IString = System.String;
-using IObject = System.Object;
-
 namespace briveria.article
 {
     public partial class FormSelectArticle : FormBase
