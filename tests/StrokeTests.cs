@@ -129,14 +129,18 @@ namespace Program.Tests
 
             // 拼字：摆出部件及其写法；追加；不追加时先清空（没给写法时从缓存取）
             ListView lv = (ListView)ModelUi.Field(layout, "lvStroke");
+            // 每次等图片到了再摆下一次：同一个文件同时下载两次时，先下完的一次加密后删掉下载的文件，另一次就报“文件已损坏或不存在”
+            Func<bool> imagesShown = () => lv.Items.Cast<ListViewItem>().All(i => !string.IsNullOrEmpty(i.ImageKey));
             layout.LoadStroke(f.selectedStroke, true);
+            ui.Pump(imagesShown);
             layout.LoadStroke(f.selectedStroke, true);
             Assert.Equal(4, lv.Items.Count);
+            ui.Pump(imagesShown);
             CalligraphyStroke bare = (CalligraphyStroke)f.selectedStroke.Clone();
             bare.Children = null;
             layout.LoadStroke(bare, false);
             Assert.Equal(new[] { "单人旁-亻", "单人旁（窄）-亻" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text));
-            ui.Pump(() => lv.Items.Cast<ListViewItem>().All(i => !string.IsNullOrEmpty(i.ImageKey)));
+            ui.Pump(imagesShown);
             Assert.All(lv.Items.Cast<ListViewItem>(), i => Assert.False(string.IsNullOrEmpty(i.ImageKey)));
             layout.DisposeModule();
             host.Close();
