@@ -116,7 +116,6 @@ namespace briveria.train
                 {
                     SrlEventArgs e = new SrlEventArgs();
                     e.CheckedValue = rbtn.Tag.ToString();
-                    this._checkedValue = e.CheckedValue;
                     CheckedChanged(_self, e);
                 }
             }
