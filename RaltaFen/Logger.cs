@@ -248,6 +248,14 @@ namespace RaltaFen
                             this.waitFlushTips.Enqueue(builder.ToString());
                             this.waitCnt++;
                         }
+                        // 写日志线程出错结束后，由下一条日志重新启动，排队的日志不丢
+                        lock (this)
+                        {
+                            if (this.logging && !this.logThread.IsAlive)
+                            {
+                                this.Open();
+                            }
+                        }
                     }
                 }
             }

@@ -20,7 +20,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// RaltaFen：SqlHelper/SQLiteHelper、SqlUtils、SqlTypeCvt、DESFile、RSAHelper、HttpQueue/HttpFileCache
+    /// RaltaFen：SqlHelper/SQLiteHelper、SqlUtils、SqlTypeCvt、DESFile、Logger、RSAHelper、HttpQueue/HttpFileCache
     /// </summary>
     public class RaltaFenTests : IDisposable
     {
@@ -146,6 +146,31 @@ namespace Program.Tests
             string wrong = Path.Combine(dir, "wrong.png");
             Assert.ThrowsAny<CryptographicException>(() => DESFile.DecryptFile(encrypted, wrong, "another key"));
             Assert.False(File.Exists(wrong));
+        }
+
+        [Fact]
+        public void LoggerWritesAgainAfterItsFolderFailed()
+        {
+            // 日志目录先建不了（同名文件挡着），写日志的线程出错结束；挡着的文件去掉后，下一条日志连同排队的一起写进文件
+            string logPath = Utils.GetProgramLogPath(appCode);
+            Directory.CreateDirectory(Path.GetDirectoryName(logPath));
+            File.WriteAllText(logPath, "");
+            try
+            {
+                Logger log = Logger.GetInstance(Logger.Level.DEBUG, appCode);
+                log.Debug("第一条");
+                Thread.Sleep(500);
+                File.Delete(logPath);
+                log.Debug("第二条");
+                log.Close();
+                string text = File.ReadAllText(log.LogFullName);
+                Assert.Contains("第一条", text);
+                Assert.Contains("第二条", text);
+            }
+            finally
+            {
+                Directory.Delete(Path.GetDirectoryName(logPath), true);
+            }
         }
 
         [Fact]

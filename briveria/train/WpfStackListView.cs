@@ -102,13 +102,13 @@ namespace briveria.train
 
             if (changed)
             {
-                if (SelectedItemChanged != null && _self != null)
+                if (_self != null)
                 {
                     if (tbtn == null)
                     {
                         SlvEventArgs e = new SlvEventArgs();
                         e.Index = -1;
-                        SelectedItemChanged(_self, e);
+                        SelectedItemChanged?.Invoke(_self, e);
                     }
                     else
                     {
@@ -122,7 +122,7 @@ namespace briveria.train
                             e.Type = names[1];
                             e.Item = tbtn.Tag;
                             _selectedItem = e.Item;
-                            SelectedItemChanged(_self, e);
+                            SelectedItemChanged?.Invoke(_self, e);
                         }
                     }
                 }
